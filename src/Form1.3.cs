@@ -465,11 +465,11 @@ namespace DailyReport_Updater
                         items_Data_uomrows1++;
                     }
 
-                    // This branch only assigns a value when the variable is null, and it was set
-                    // to "" above. An empty result is handled further down instead.
+                    // An item missing from the unit grid leaves the value empty, and the default
+                    // of 90 cases per pallet applies to its pallet count.
                     try
                     {
-                        if (Data_Items_UOM_PerCase == null)
+                        if (Data_Items_UOM_PerCase == "")
                         {
                             Data_Items_UOM_PerCase = "90";
                         }
@@ -1168,7 +1168,7 @@ namespace DailyReport_Updater
 
                     try
                     {
-                        if (Data_Items_UOM_PerCase == null)
+                        if (Data_Items_UOM_PerCase == "")
                         {
                             Data_Items_UOM_PerCase = "90";
                         }

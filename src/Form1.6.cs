@@ -663,9 +663,10 @@ namespace DailyReport_Updater
                 {
 
                     // Only items starting with "A" are listed, and customers whose names begin
-                    // with "ZZ" are left out. A customer name shorter than two characters makes
+                    // with "ZZ" are left out; the name is title-cased by now ("Zz..."), so the
+                    // test ignores case. A customer name shorter than two characters makes
                     // Substring throw here, outside any try.
-                    if (dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString().Substring(0, 1) == "A" && dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString().Substring(0, 2) != "ZZ")
+                    if (dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString().Substring(0, 1) == "A" && dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString().Substring(0, 2).ToUpper() != "ZZ")
                     {
                         try
                         {
@@ -812,11 +813,11 @@ namespace DailyReport_Updater
                         }
                         else if (AccumQtyplus == System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value))
                         {
-                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + PopQty + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>cs ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***</u></b></font><br /><br />\n\n\n";
+                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + PopQty + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>" + PopQty + " ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***</u></b></font><br /><br />\n\n\n";
                         }
                         else
                         {
-                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + PopQty + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>cs ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***</u></b></font><br /><br />\n\n\n";
+                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + PopQty + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>" + PopQty + " ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***</u></b></font><br /><br />\n\n\n";
                         }
                     }
 

@@ -171,17 +171,13 @@ namespace DailyReport_Updater
             }
         }
 
-        /// <summary>
-        /// The today summary option shows the today details grid, and the today details option
-        /// below shows the summary grid.
-        /// </summary>
         private void ra_LoadsTodaySummary_CheckedChanged(object sender, EventArgs e)
         {
             if (ra_LoadsTodaySummary.Checked == true)
             {
                 webBrowserLoads.Visible = false;
-                dg_TodayDetails.Visible = true;
-                dg_TodaySummary.Visible = false;
+                dg_TodayDetails.Visible = false;
+                dg_TodaySummary.Visible = true;
                 dg_TomorrowDetails.Visible = false;
                 dg_TomorrowSummary.Visible = false;
 
@@ -198,8 +194,8 @@ namespace DailyReport_Updater
             if (ra_LoadsTodayDetails.Checked == true)
             {
                 webBrowserLoads.Visible = false;
-                dg_TodayDetails.Visible = false;
-                dg_TodaySummary.Visible = true;
+                dg_TodayDetails.Visible = true;
+                dg_TodaySummary.Visible = false;
                 dg_TomorrowDetails.Visible = false;
                 dg_TomorrowSummary.Visible = false;
 
@@ -211,10 +207,6 @@ namespace DailyReport_Updater
             }
         }
 
-        /// <summary>
-        /// Likewise the tomorrow summary option shows the tomorrow details grid, and the tomorrow
-        /// details option shows the summary grid.
-        /// </summary>
         private void ra_LoadsTomSummary_CheckedChanged(object sender, EventArgs e)
         {
             if (ra_LoadsTomSummary.Checked == true)
@@ -222,8 +214,8 @@ namespace DailyReport_Updater
                 webBrowserLoads.Visible = false;
                 dg_TodayDetails.Visible = false;
                 dg_TodaySummary.Visible = false;
-                dg_TomorrowDetails.Visible = true;
-                dg_TomorrowSummary.Visible = false;
+                dg_TomorrowDetails.Visible = false;
+                dg_TomorrowSummary.Visible = true;
 
                 ra_LoadsReport.Font = new Font(ra_LoadsReport.Font, FontStyle.Regular);
                 ra_LoadsTodaySummary.Font = new Font(ra_LoadsTodaySummary.Font, FontStyle.Regular);
@@ -240,8 +232,8 @@ namespace DailyReport_Updater
                 webBrowserLoads.Visible = false;
                 dg_TodayDetails.Visible = false;
                 dg_TodaySummary.Visible = false;
-                dg_TomorrowDetails.Visible = false;
-                dg_TomorrowSummary.Visible = true;
+                dg_TomorrowDetails.Visible = true;
+                dg_TomorrowSummary.Visible = false;
 
                 ra_LoadsReport.Font = new Font(ra_LoadsReport.Font, FontStyle.Regular);
                 ra_LoadsTodaySummary.Font = new Font(ra_LoadsTodaySummary.Font, FontStyle.Regular);

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -118,7 +117,7 @@ namespace NAV2DAILY_Updater
             {
                 Process.Start(location);
             }
-            catch (Win32Exception ex)
+            catch (Exception ex)
             {
                 MessageBox.Show(context, "The update is installed but could not be started:\n" + ex.Message + "\nStart " + applicationInfo.ApplicationName + " again.", title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

@@ -65,7 +65,10 @@ namespace System.Data.OleDb
                 while (reader.Read())
                 {
                     object[] row = new object[reader.FieldCount];
-                    reader.GetValues(row);
+                    for (int c = 0; c < row.Length; c++)
+                    {
+                        row[c] = reader.GetValue(c);
+                    }
                     rows.Add(row);
                 }
             }
