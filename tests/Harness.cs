@@ -261,7 +261,7 @@ namespace DailyReport_Updater.Tests
         }
 
         /// <summary>Which of the named controls are shown.</summary>
-        public static string[] Shown(this Form1 form, params string[] controls)
+        public static string[] Visible(this Form1 form, params string[] controls)
         {
             return controls.Where(c => form.Get<Control>(c).Visible).ToArray();
         }

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DailyReport_Updater.Tests
+{
+    public class LoadsTests
+    {
+        private static void WithReport(Action<Form1, Dialogs> check)
+        {
+            Home.Prepare(Home.AllWorkbooks);
+            using (StandIn.Erp())
+            {
+                Ui.Run(() =>
+                {
+                    using (Dialogs dialogs = new Dialogs())
+                    using (Form1 form = Program.Start())
+                    {
+                        form.Open("tab_salesloads");
+                        form.Press("bu_LoadsCalcu");
+                        check(form, dialogs);
+                    }
+                });
+            }
+        }
+
+        private static readonly string[] Views = { "webBrowserLoads", "dg_TodaySummary", "dg_TodayDetails", "dg_TomorrowSummary", "dg_TomorrowDetails" };
+
+        /// <summary>A TOTAL row of the report: load, then cases, weight and pallets from CA, US and in all.</summary>
+        private static string Total(string load, params string[] figures)
+        {
+            return "<td><b><u>" + load + "</b></u></td>" + string.Concat(figures.Select(f => "<td><font Color=Black><b><u>" + f + "</u></b></font></td>"));
+        }
+
+        [Fact]
+        public void LoadsReportTotalsEachLoadAndDay()
+        {
+            WithReport((form, dialogs) =>
+            {
+                Assert.Equal(new[] { "Download complete" }, dialogs.Seen);
+                string report = form.Get<RichTextBox>("ri_Loads").Text;
+
+                // Gross weights 13, 16, 12, 15 and 10 lbs a case; 80, 60, 100 and 120 cases a
+                // pallet, and A1004, missing from the units sheet, at 90. DC2 and DELTA are US.
+                // L-100: 160 A1001 + 45 A1004 from CA, 60 A1002 from US.
+                Assert.Contains(Total("L-100", "205", "60", "265", "2,755", "960", "3,715", "2.5", "1", "3.5"), report);
+                // L-200: 60 A1005 from CA, 200 A1003 from US.
+                Assert.Contains(Total("L-200", "60", "200", "260", "600", "2,400", "3,000", "0.5", "2", "2.5"), report);
+                // Tomorrow, L-300: 80 A1001 from CA, 90 A1004 from US; L-400: 120 A1002 from CA.
+                Assert.Contains(Total("L-300", "80", "90", "170", "1040", "1350", "2390", "1", "1", "2"), report);
+                Assert.Contains(Total("L-400", "120", "0", "120", "1920", "0", "1920", "2", "0", "2"), report);
+                foreach (string figure in new[]
+                {
+                    "Today's Weight from CAN:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Red>3,355</font>",
+                    "Today's Weight from USA:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Blue>3,360</font>",
+                    "Today's Weight Total:&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<u>6,715</u>",
+                    "Today's Pallets from CAN:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Red>3</font>",
+                    "Today's Pallets from USA:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Blue>3</font>",
+                    "Today's Pallets Total:&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<u>6</u>",
+                    "Today's Cases from CAN:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Red>265</font>",
+                    "Today's Cases from USA:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Blue>260</font>",
+                    "Today's Cases Total:&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<u>525</u>",
+                    "Tomorrow's Weight from CAN:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Red>2,960</font>",
+                    "Tomorrow's Weight from USA:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Blue>1,350</font>"
+                })
+                {
+                    Assert.Contains(figure, report);
+                }
+
+                Assert.Equal(new[] { "SO-2001|A1002|60", "SO-2001|A1001|160", "SO-2002|A1004|45", "SO-2003|A1003|200", "SO-2003|A1005|60" },
+                    form.Rows("dg_TodayDetails").Select(r => r[0] + "|" + r[10] + "|" + r[16]));
+                Assert.Equal(new[] { "90", "0.5" }, form.Rows("dg_TodayDetails").Where(r => r[10] == "A1004").Select(r => new[] { r[13], r[22] }).Single());
+                Assert.Equal(new[] { "SO-2001|L-100", "SO-2002|L-100", "SO-2003|L-200" }, form.Rows("dg_TodaySummary").Select(r => r[0] + "|" + r[13]));
+                Assert.Equal(new[] { "SO-2004|A1004", "SO-2004|A1001", "SO-2005|A1002" }, form.Rows("dg_TomorrowDetails").Select(r => r[0] + "|" + r[10]));
+                Assert.Equal(new[] { "SO-2004|170|2", "SO-2005|120|2" }, form.Rows("dg_TomorrowSummary").Select(r => r[0] + "|" + r[6] + "|" + r[12]));
+            });
+        }
+
+        [Fact]
+        public void EachViewShowsOnlyItsOwnGridOrTheReport()
+        {
+            WithReport((form, dialogs) =>
+            {
+                string[] radios = { "ra_LoadsReport", "ra_LoadsTodaySummary", "ra_LoadsTodayDetails", "ra_LoadsTomSummary", "ra_LoadsTomDetails" };
+                for (int i = radios.Length - 1; i >= 0; i--)
+                {
+                    form.Choose(radios[i]);
+                    Assert.Equal(new[] { Views[i] }, form.Visible(Views));
+                }
+
+                RichTextBox editor = form.Get<RichTextBox>("ri_Loads");
+                Assert.False(editor.Visible);
+                form.Get<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
+                Assert.True(editor.Visible);
+                Assert.True(form.Get<Button>("bu_LoadsHTMLrefresh").Visible);
+                form.Get<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
+                Assert.False(editor.Visible);
+                Assert.False(form.Get<Button>("bu_LoadsHTMLrefresh").Visible);
+            });
+        }
+    }
+}
