@@ -203,7 +203,7 @@ def main():
     parser.add_argument("data", nargs="?", default=os.path.join(here, "sample.json"))
     parser.add_argument("--port", type=int, default=7448)
     parser.add_argument("--page-size", type=int, default=1000)
-    parser.add_argument("--certs", default=os.path.join(here, "..", "certs"))
+    parser.add_argument("--certs", default="/var/lib/dailyreport-stubs/certs")
     parser.add_argument("--quiet", action="store_true")
     args = parser.parse_args()
     Handler.data, Handler.page_size = load(args.data), args.page_size

@@ -8,7 +8,7 @@ here = os.path.dirname(os.path.abspath(__file__))
 parser = argparse.ArgumentParser()
 parser.add_argument("folder", nargs="?", default=os.path.join(here, "www"))
 parser.add_argument("--port", type=int, default=443)
-parser.add_argument("--certs", default=os.path.join(here, "..", "certs"))
+parser.add_argument("--certs", default="/var/lib/dailyreport-stubs/certs")
 args = parser.parse_args()
 
 context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
