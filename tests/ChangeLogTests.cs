@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -12,27 +11,19 @@ namespace DailyReport_Updater.Tests
         /// <summary>Starts the program with the sample data and runs the change log as chosen.</summary>
         private static void Run(string changeType, string orderType, string user, Action<Form1, Dialogs> check, params string[] erpArguments)
         {
-            Home.Prepare(Home.AllWorkbooks);
-            using (StandIn.Erp(erpArguments))
+            Program.WithSampleData(erpArguments, (form, dialogs) =>
             {
-                Ui.Run(() =>
+                form.Open("tab_changelog");
+                form.Get<ComboBox>("co_ChangeLogChangeType").Text = changeType;
+                form.Get<ComboBox>("co_ChangeLogOrderType").Text = orderType;
+                Application.DoEvents();
+                if (user != null)
                 {
-                    using (Dialogs dialogs = new Dialogs())
-                    using (Form1 form = Program.Start())
-                    {
-                        form.Open("tab_changelog");
-                        form.Get<ComboBox>("co_ChangeLogChangeType").Text = changeType;
-                        form.Get<ComboBox>("co_ChangeLogOrderType").Text = orderType;
-                        Application.DoEvents();
-                        if (user != null)
-                        {
-                            form.Get<TextBox>("textBox1").Text = user;
-                        }
-                        form.Press("bu_ChangelogMain");
-                        check(form, dialogs);
-                    }
-                });
-            }
+                    form.Get<TextBox>("textBox1").Text = user;
+                }
+                form.Press("bu_ChangelogMain");
+                check(form, dialogs);
+            });
         }
 
         private static readonly string[] DayQuantityChanges =

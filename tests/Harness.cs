@@ -229,6 +229,26 @@ namespace DailyReport_Updater.Tests
             return form;
         }
 
+        /// <summary>
+        /// Starts the program on the sample workbooks and the ERP stand-in's sample data, and
+        /// answers its message boxes with OK while the test runs.
+        /// </summary>
+        public static void WithSampleData(string[] erpArguments, Action<Form1, Dialogs> test)
+        {
+            Home.Prepare(Home.AllWorkbooks);
+            using (StandIn.Erp(erpArguments))
+            {
+                Ui.Run(() =>
+                {
+                    using (Dialogs dialogs = new Dialogs())
+                    using (Form1 form = Start())
+                    {
+                        test(form, dialogs);
+                    }
+                });
+            }
+        }
+
         public static T Get<T>(this Form1 form, string field)
         {
             return (T)typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -11,20 +9,12 @@ namespace DailyReport_Updater.Tests
     {
         private static void WithReport(Action<Form1, Dialogs> check)
         {
-            Home.Prepare(Home.AllWorkbooks);
-            using (StandIn.Erp())
+            Program.WithSampleData(new string[0], (form, dialogs) =>
             {
-                Ui.Run(() =>
-                {
-                    using (Dialogs dialogs = new Dialogs())
-                    using (Form1 form = Program.Start())
-                    {
-                        form.Open("tab_salesloads");
-                        form.Press("bu_LoadsCalcu");
-                        check(form, dialogs);
-                    }
-                });
-            }
+                form.Open("tab_salesloads");
+                form.Press("bu_LoadsCalcu");
+                check(form, dialogs);
+            });
         }
 
         private static readonly string[] Views = { "webBrowserLoads", "dg_TodaySummary", "dg_TodayDetails", "dg_TomorrowSummary", "dg_TomorrowDetails" };

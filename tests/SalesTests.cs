@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -15,20 +14,12 @@ namespace DailyReport_Updater.Tests
         /// <summary>Starts the program with the sample data and runs the sales report.</summary>
         private static void WithReport(Action<Form1, Dialogs> check)
         {
-            Home.Prepare(Home.AllWorkbooks);
-            using (StandIn.Erp())
+            Program.WithSampleData(new string[0], (form, dialogs) =>
             {
-                Ui.Run(() =>
-                {
-                    using (Dialogs dialogs = new Dialogs())
-                    using (Form1 form = Program.Start())
-                    {
-                        form.Open("tab_salesorders");
-                        form.Press("bu_SalesCalcu");
-                        check(form, dialogs);
-                    }
-                });
-            }
+                form.Open("tab_salesorders");
+                form.Press("bu_SalesCalcu");
+                check(form, dialogs);
+            });
         }
 
         [Fact]
