@@ -85,6 +85,8 @@ namespace DailyReport_Updater.Tests
                 Assert.False(editor.Visible);
                 form.Get<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
                 Assert.True(editor.Visible);
+                Control.ControlCollection onTab = form.Get<TabPage>("tab_salesloads").Controls;
+                Assert.True(onTab.GetChildIndex(editor) < onTab.GetChildIndex(form.Get<Control>("webBrowserLoads")), "ri_Loads lies behind webBrowserLoads");
                 Assert.True(form.Get<Button>("bu_LoadsHTMLrefresh").Visible);
                 form.Get<ToolStripMenuItem>("toolStripMenuItem1").PerformClick();
                 Assert.False(editor.Visible);

@@ -88,6 +88,11 @@ namespace DailyReport_Updater.Tests
                     Assert.Equal(new[] { Browsers[i] }, form.Visible(Browsers));
                     Assert.Equal(new[] { Notices[i] }, form.Visible(Notices));
                 }
+                Control.ControlCollection onTab = form.Get<TabPage>("tab_salesorders").Controls;
+                for (int i = 0; i < radios.Length; i++)
+                {
+                    Assert.True(onTab.GetChildIndex(form.Get<Control>(Notices[i])) < onTab.GetChildIndex(form.Get<Control>(Browsers[i])), Notices[i] + " lies behind " + Browsers[i]);
+                }
 
 
                 form.Choose("radioButton1");
