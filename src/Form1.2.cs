@@ -391,8 +391,8 @@ namespace DailyReport_Updater
                         strvalue = dg_changelogfiltered.Rows[cnt].Cells[0].Value.ToString();
                     }
                     // For Unit Price, the old and new values are shown as currency, for example
-                    // 1234.5 becomes "$1,234.50". Convert.ToDecimal throws if either value is not
-                    // numeric.
+                    // 1234.5 becomes "$1,234.50". A value that is empty or not numeric, such as the
+                    // old price of a new line, is shown as recorded.
                     if (dg_changelogfiltered.Rows[cnt].Cells[5].Value.ToString() == "Unit Price")
                     {
                         datalinecusmail += "<tr>";
@@ -404,8 +404,8 @@ namespace DailyReport_Updater
                         datalinecusmail = datalinecusmail + "<td font Color=Green>" + System.Net.WebUtility.HtmlEncode(dg_changelogfiltered.Rows[cnt].Cells[5].Value.ToString()) + "</td>";
                         // With the "$#,###.00" format, a value below one shows no leading digit,
                         // for example 0.5 becomes "$.50".
-                        datalinecusmail = datalinecusmail + "<td font Color=Red>" + System.Net.WebUtility.HtmlEncode(Convert.ToDecimal(dg_changelogfiltered.Rows[cnt].Cells[6].Value).ToString("$#,###.00")) + "</td>";
-                        datalinecusmail = datalinecusmail + "<td><font Color=Green><b>" + System.Net.WebUtility.HtmlEncode(Convert.ToDecimal(dg_changelogfiltered.Rows[cnt].Cells[7].Value).ToString("$#,###.00")) + "</b></font></td>";
+                        datalinecusmail = datalinecusmail + "<td font Color=Red>" + System.Net.WebUtility.HtmlEncode(decimal.TryParse(dg_changelogfiltered.Rows[cnt].Cells[6].Value.ToString(), out decimal oldPrice) ? oldPrice.ToString("$#,###.00") : dg_changelogfiltered.Rows[cnt].Cells[6].Value.ToString()) + "</td>";
+                        datalinecusmail = datalinecusmail + "<td><font Color=Green><b>" + System.Net.WebUtility.HtmlEncode(decimal.TryParse(dg_changelogfiltered.Rows[cnt].Cells[7].Value.ToString(), out decimal newPrice) ? newPrice.ToString("$#,###.00") : dg_changelogfiltered.Rows[cnt].Cells[7].Value.ToString()) + "</b></font></td>";
                         datalinecusmail = datalinecusmail + "<td font Color=Red>" + System.Net.WebUtility.HtmlEncode(dg_changelogfiltered.Rows[cnt].Cells[8].Value.ToString()) + "</td>";
                         datalinecusmail = datalinecusmail + "<td font Color=Red>" + System.Net.WebUtility.HtmlEncode(dg_changelogfiltered.Rows[cnt].Cells[9].Value.ToString()) + "</td>";
                         datalinecusmail = datalinecusmail + "<td font Color=Red>" + System.Net.WebUtility.HtmlEncode(dg_changelogfiltered.Rows[cnt].Cells[10].Value.ToString()) + "</td>";

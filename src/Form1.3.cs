@@ -481,11 +481,16 @@ namespace DailyReport_Updater
                         Data_Items_UOM_PerCase = "90";
                     }
 
+                    // An item missing from the item grid weighs the default 11 lbs a unit.
+                    if (Data_Items_PoundsPerUnit == "")
+                    {
+                        Data_Items_PoundsPerUnit = "11";
+                    }
+
                     decimal canAmount = 0;
                     decimal usAmount = 0;
-                    // This conversion sits outside any try. A missing or non-numeric quantity
-                    // throws here and stops the whole click handler.
-                    decimal ourAmount = Convert.ToDecimal(QuantityResult);
+                    // A missing or non-numeric quantity counts as 0 cases.
+                    decimal.TryParse(QuantityResult, out decimal ourAmount);
 
                     decimal canLBSAmount = 0;
                     decimal usLBSAmount = 0;
@@ -493,8 +498,8 @@ namespace DailyReport_Updater
                     try
                     {
                         // Weight is quantity times the pounds-per-unit value from the item grid,
-                        // for example 50 × 11 = 550. If that value is empty or not a number, the
-                        // catch leaves the weight at 0.
+                        // for example 50 × 11 = 550. If that value is not a number, the catch
+                        // leaves the weight at 0.
                         ourLBSAmount = Convert.ToDecimal(QuantityResult) * Convert.ToDecimal(Data_Items_PoundsPerUnit);
                     }
                     catch
@@ -553,8 +558,8 @@ namespace DailyReport_Updater
                     ttlpounds = "0";
                     ttlpallets = "0";
 
-                    // These fallbacks run after the weight and pallet amounts are computed. They
-                    // change only the values shown in the detail row, not the totals.
+                    // These fallbacks repeat the defaults that the weight and pallet amounts
+                    // above already used.
                     if (Data_Items_UOM_PerCase == "")
                     {
                         Data_Items_UOM_PerCase = "90";
@@ -663,59 +668,57 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    // Load subtotals are built by reading the one-decimal formatted order totals
-                    // back into numbers. Order totals of 0.44 and 0.44 pallets each show as "0.4",
-                    // so the load total is 0.8, not 0.88. A separator that the current culture
-                    // cannot parse drops the value through the catch.
-                    costcaseMath += Convert.ToDecimal(todaycancasesResult);
+                    // Load subtotals add up the order totals before they are rounded for display,
+                    // so orders of 0.44 pallets each make a load of 0.88, shown as "0.9".
+                    costcaseMath += todaycancases;
                 }
                 catch { }
 
                 try
                 {
-                    tourcaseMath += Convert.ToDecimal(todayuscasesResult);
+                    tourcaseMath += todayuscases;
                 }
                 catch { }
 
                 try
                 {
-                    ttlcaseMath += Convert.ToDecimal(todayallcasesResult);
+                    ttlcaseMath += todayallcases;
                 }
                 catch { }
 
                 try
                 {
-                    costLBSMath += Convert.ToDecimal(todaycanLBSResult);
+                    costLBSMath += todaycanLBS;
                 }
                 catch { }
 
                 try
                 {
-                    tourLBSMath += Convert.ToDecimal(todayusLBSResult);
+                    tourLBSMath += todayusLBS;
                 }
                 catch { }
 
                 try
                 {
-                    ttlLBSMath += Convert.ToDecimal(todayallLBSResult);
+                    ttlLBSMath += todayallLBS;
                 }
                 catch { }
 
                 try
                 {
-                    costpalletsMath += Convert.ToDecimal(todaycanpalletsResult);
+                    costpalletsMath += todaycanpallets;
                 }
                 catch { }
 
                 try
                 {
-                    tourpalletsMath += Convert.ToDecimal(todayuspalletsResult);
+                    tourpalletsMath += todayuspallets;
                 }
                 catch { }
 
                 try
                 {
-                    ttlpalletsMath += Convert.ToDecimal(todayallpalletsResult);
+                    ttlpalletsMath += todayallpallets;
                 }
                 catch { }
 
@@ -771,8 +774,7 @@ namespace DailyReport_Updater
                     todayLoadsHTML += "</tr>";
 
                     // The closed load's subtotals are added to the whole-day fields before they
-                    // are cleared. The day summary therefore also carries the one-decimal rounding
-                    // from the order totals.
+                    // are cleared.
                     todayAllcancases += costcaseMath;
                     todayAlluscases += tourcaseMath;
                     todayAllcases += ttlcaseMath;
@@ -799,8 +801,9 @@ namespace DailyReport_Updater
 
                 }
 
-                // The per-order sums are cleared here, after the summary row and subtotals have
-                // used them, so the next order starts from zero.
+                // The per-order sums and their texts are cleared here, after the summary row and
+                // subtotals have used them, so the next order starts from zero, and one without
+                // lines does not show this order's figures.
                 todaycancases = 0;
                 todaycanLBS = 0;
                 todaycanpallets = 0;
@@ -810,6 +813,9 @@ namespace DailyReport_Updater
                 todayallcases = 0;
                 todayallLBS = 0;
                 todayallpallets = 0;
+                todaycancasesResult = ""; todaycanLBSResult = ""; todaycanpalletsResult = "";
+                todayuscasesResult = ""; todayusLBSResult = ""; todayuspalletsResult = "";
+                todayallcasesResult = ""; todayallLBSResult = ""; todayallpalletsResult = "";
 
                 iya++;
             }
@@ -1180,11 +1186,17 @@ namespace DailyReport_Updater
                         Data_Items_UOM_PerCase = "90";
                     }
 
+                    // An item missing from the item grid weighs the default 11 lbs a unit.
+                    if (Data_Items_PoundsPerUnit == "")
+                    {
+                        Data_Items_PoundsPerUnit = "11";
+                    }
+
 
 
                     decimal canAmount = 0;
                     decimal usAmount = 0;
-                    decimal ourAmount = Convert.ToDecimal(QuantityResult);
+                    decimal.TryParse(QuantityResult, out decimal ourAmount);
 
                     decimal canLBSAmount = 0;
                     decimal usLBSAmount = 0;
@@ -1252,10 +1264,9 @@ namespace DailyReport_Updater
 
                     if (Data_Items_PoundsPerUnit == "")
                     {
-                        // This fallback is used only for the displayed per-unit value when the
-                        // item is not found. As in the first pass, it does not affect the weight
-                        // already computed.
-                        Data_Items_PoundsPerUnit = "12";
+                        // As in the first pass, this repeats the default that the weight above
+                        // already used.
+                        Data_Items_PoundsPerUnit = "11";
                     }
 
                     Data_Items_UOM_PerCase = Math.Round(Convert.ToDecimal(Data_Items_UOM_PerCase), 1).ToString();
@@ -1343,55 +1354,55 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    tomcostcaseMath += Convert.ToDecimal(tomcancasesResult);
+                    tomcostcaseMath += tomcancases;
                 }
                 catch { }
 
                 try
                 {
-                    tomtourcaseMath += Convert.ToDecimal(tomuscasesResult);
+                    tomtourcaseMath += tomuscases;
                 }
                 catch { }
 
                 try
                 {
-                    tomttlcaseMath += Convert.ToDecimal(tomallcasesResult);
+                    tomttlcaseMath += tomallcases;
                 }
                 catch { }
 
                 try
                 {
-                    tomcostLBSMath += Convert.ToDecimal(tomcanLBSResult);
+                    tomcostLBSMath += tomcanLBS;
                 }
                 catch { }
 
                 try
                 {
-                    tomtourLBSMath += Convert.ToDecimal(tomusLBSResult);
+                    tomtourLBSMath += tomusLBS;
                 }
                 catch { }
 
                 try
                 {
-                    tomttlLBSMath += Convert.ToDecimal(tomallLBSResult);
+                    tomttlLBSMath += tomallLBS;
                 }
                 catch { }
 
                 try
                 {
-                    tomcostpalletsMath += Convert.ToDecimal(tomcanpalletsResult);
+                    tomcostpalletsMath += tomcanpallets;
                 }
                 catch { }
 
                 try
                 {
-                    tomtourpalletsMath += Convert.ToDecimal(tomuspalletsResult);
+                    tomtourpalletsMath += tomuspallets;
                 }
                 catch { }
 
                 try
                 {
-                    tomttlpalletsMath += Convert.ToDecimal(tomallpalletsResult);
+                    tomttlpalletsMath += tomallpallets;
                 }
                 catch { }
 
@@ -1411,17 +1422,15 @@ namespace DailyReport_Updater
                     tomorrowLoadsHTML += "<td></td>";
                     tomorrowLoadsHTML = tomorrowLoadsHTML + "<td>" + WebUtility.HtmlEncode(agentResult) + "</td>";
                     tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><b><u>" + WebUtility.HtmlEncode(loadNoResult) + "</b></u></td>";
-                    // These totals are written without the "#,##0.#" format used in the first
-                    // day's table. The numbers show with full decimals and no group separators.
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomcostcaseMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomtourcaseMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomttlcaseMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomcostLBSMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomtourLBSMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomttlLBSMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomcostpalletsMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomtourpalletsMath + "</u></b></font></td>";
-                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomttlpalletsMath + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomcostcaseMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomtourcaseMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomttlcaseMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomcostLBSMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomtourLBSMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomttlLBSMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomcostpalletsMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomtourpalletsMath.ToString("#,##0.#") + "</u></b></font></td>";
+                    tomorrowLoadsHTML = tomorrowLoadsHTML + "<td><font Color=Black><b><u>" + tomttlpalletsMath.ToString("#,##0.#") + "</u></b></font></td>";
 
                     tomorrowLoadsHTML += "</tr>";
 
@@ -1471,7 +1480,8 @@ namespace DailyReport_Updater
 
                 }
 
-                // Clears the per-order sums for the next order, as in the first pass.
+                // Clears the per-order sums and their texts for the next order, as in the first
+                // pass.
                 tomcancases = 0;
                 tomcanLBS = 0;
                 tomcanpallets = 0;
@@ -1481,6 +1491,9 @@ namespace DailyReport_Updater
                 tomallcases = 0;
                 tomallLBS = 0;
                 tomallpallets = 0;
+                tomcancasesResult = ""; tomcanLBSResult = ""; tomcanpalletsResult = "";
+                tomuscasesResult = ""; tomusLBSResult = ""; tomuspalletsResult = "";
+                tomallcasesResult = ""; tomallLBSResult = ""; tomallpalletsResult = "";
 
                 iya++;
             }

@@ -11,7 +11,7 @@ namespace DailyReport_Updater
         /// <summary>
         /// Fills li_SalesEmail with recipients for the outstanding-entries email, then shows
         /// gro_Email. In test mode only the fixed test address is added. Otherwise the saved list
-        /// for the first visible browser supplies up to 21 entries, checked in the order SA, DC,
+        /// for the first visible browser supplies all its entries, checked in the order SA, DC,
         /// PH, CA, AR, RE. Items are appended to whatever li_SalesEmail already holds. Nothing here
         /// clears the list, removes duplicates or checks the format of an entry.
         /// </summary>
@@ -44,18 +44,17 @@ namespace DailyReport_Updater
                     // entries.
                     int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
-                    // A value with no comma adds nothing at all, whether it is an empty string or
-                    // a single code on its own. At least two comma-separated entries are needed
-                    // for any item from this region to appear.
-                    if (commacount > 0)
+                    // An empty value adds nothing. A single code with no comma is added on its
+                    // own.
+                    if (somedata != "")
                     {
                         // StringSplitOptions.None keeps empty entries and trims nothing. Example:
                         // "S1,,S2, " gives 4 entries: "S1", "", "S2" and " ". Each of these is
-                        // added as an item like any other. Because commacount is above zero, this
-                        // array always has at least 2 entries.
+                        // added as an item like any other. Split always returns at least one
+                        // entry.
                         string[] retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
                         
-                        // Needs no try, because the comma check above guarantees index 0 exists.
+                        // Needs no try, because index 0 always exists.
                         // Entries reach the list in the same order they have in the setting.
                         li_SalesEmail.Items.Add(retSalespersonCodes[0].ToString());
 
@@ -386,10 +385,9 @@ namespace DailyReport_Updater
                             catch { }
                         }
 
-                        // Index 20 is the last one read, so at most 21 entries (0 through 20)
-                        // reach the list. Example: a value with 25 entries has 24 commas, and
-                        // entries 21 to 24 are dropped without notice. For S1,S2,S3, indices 3 to
-                        // 20 are missing, so 18 blocks end in the catch.
+                        // Index 20 is the last fixed block; the loop after it adds entries 21
+                        // onward. For S1,S2,S3, indices 3 to 20 are missing, so 18 blocks end in
+                        // the catch.
                         try
                         {
                             retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
@@ -399,36 +397,39 @@ namespace DailyReport_Updater
                         }
                         catch
                         {
-                            // Index 20 missing adds nothing here either; no entry after it is ever
-                            // looked at.
+                            // Index 20 missing adds nothing here either.
                             try
                             {
                                 li_SalesEmail.Items.Add(lefttofquote = retSalespersonCodes[20].ToString());
                             }
                             catch { }
                         }
+
+                        // Entries after index 20 follow in the order of the setting.
+                        for (ii = 21; ii < retSalespersonCodes.Length; ii++)
+                        {
+                            li_SalesEmail.Items.Add(retSalespersonCodes[ii].ToString());
+                        }
                     }
                 }
                 else if (webBrowserDC.Visible)
                 {
                     // Same steps as the SA branch, reading outstandingDC instead. The six region
-                    // branches are separate copies. A change to quote removal, splitting or the
-                    // 21-entry limit must be made in each of them, or the regions will behave
-                    // differently.
+                    // branches are separate copies. A change to quote removal or splitting must
+                    // be made in each of them, or the regions will behave differently.
                     string somedata = Properties.Settings.Default.outstandingDC.ToString().Replace("\"", "");
                     // Worked example: A,B gives 1 comma and 2 entries, so only the first two adds
                     // below succeed.
                     int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
-                    // No comma in the DC value means no item from DC, even if the value holds one
-                    // code.
-                    if (commacount > 0)
+                    // An empty DC value adds nothing; a single code is added.
+                    if (somedata != "")
                     {
                         // Empty and blank entries are kept here as in the other branches. A
                         // trailing comma, as in A,B, adds an empty item.
                         string[] retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
                         
-                        // Safe without a try, because at least one comma guarantees index 0.
+                        // Safe without a try, because index 0 always exists.
                         li_SalesEmail.Items.Add(retSalespersonCodes[0].ToString());
 
 
@@ -742,8 +743,7 @@ namespace DailyReport_Updater
                             catch { }
                         }
 
-                        // Last index read for DC. Entries after index 20 are never added, so a DC
-                        // list with more than 21 entries is cut to its first 21.
+                        // Last fixed index for DC; the loop after it adds entries 21 onward.
                         try
                         {
                             retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
@@ -759,6 +759,12 @@ namespace DailyReport_Updater
                             }
                             catch { }
                         }
+
+                        // Entries after index 20 follow in the order of the setting.
+                        for (ii = 21; ii < retSalespersonCodes.Length; ii++)
+                        {
+                            li_SalesEmail.Items.Add(retSalespersonCodes[ii].ToString());
+                        }
                     }
                 }
                 else if (webBrowserPH.Visible)
@@ -770,14 +776,14 @@ namespace DailyReport_Updater
                     // fall into the catches, which is 17 blocks adding nothing.
                     int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
-                    // No comma in the PH value means nothing is added for PH.
-                    if (commacount > 0)
+                    // An empty PH value adds nothing.
+                    if (somedata != "")
                     {
                         // None keeps empty and whitespace-only entries, and they are added as
                         // items.
                         string[] retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
                         
-                        // Index 0 always exists once a comma has been counted.
+                        // Index 0 always exists.
                         li_SalesEmail.Items.Add(retSalespersonCodes[0].ToString());
 
 
@@ -1089,7 +1095,7 @@ namespace DailyReport_Updater
                             catch { }
                         }
 
-                        // Index 20 is the final read for PH, which caps this region at 21 items.
+                        // Index 20 is the final fixed block for PH; the loop after it adds the rest.
                         try
                         {
                             retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
@@ -1105,6 +1111,12 @@ namespace DailyReport_Updater
                             }
                             catch { }
                         }
+
+                        // Entries after index 20 follow in the order of the setting.
+                        for (ii = 21; ii < retSalespersonCodes.Length; ii++)
+                        {
+                            li_SalesEmail.Items.Add(retSalespersonCodes[ii].ToString());
+                        }
                     }
                 }
 
@@ -1117,14 +1129,14 @@ namespace DailyReport_Updater
                     // blocks then end in the catch.
                     int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
-                    // Without a comma, CA contributes no item at all.
-                    if (commacount > 0)
+                    // An empty CA value contributes no item at all.
+                    if (somedata != "")
                     {
                         // Entries are not trimmed. "C1, C2" adds "C1" and " C2" with its leading
                         // space.
                         string[] retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
                         
-                        // Guaranteed present because commacount is at least 1.
+                        // Always present, since Split returns at least one entry.
                         li_SalesEmail.Items.Add(retSalespersonCodes[0].ToString());
 
 
@@ -1452,6 +1464,12 @@ namespace DailyReport_Updater
                             }
                             catch { }
                         }
+
+                        // Entries after index 20 follow in the order of the setting.
+                        for (ii = 21; ii < retSalespersonCodes.Length; ii++)
+                        {
+                            li_SalesEmail.Items.Add(retSalespersonCodes[ii].ToString());
+                        }
                     }
                 }
                 else if (webBrowserAR.Visible)
@@ -1463,14 +1481,13 @@ namespace DailyReport_Updater
                     // are missing, so 16 blocks end in the catch.
                     int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
-                    // A single AR code with no comma adds nothing.
-                    if (commacount > 0)
+                    // An empty AR value adds nothing; a single code is added.
+                    if (somedata != "")
                     {
                         // Empty entries from doubled or trailing commas are kept and added.
                         string[] retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
                         
-                        // Always in range here, since the comma check guarantees two or more
-                        // entries.
+                        // Always in range here, since Split returns at least one entry.
                         li_SalesEmail.Items.Add(retSalespersonCodes[0].ToString());
 
 
@@ -1781,7 +1798,7 @@ namespace DailyReport_Updater
                             catch { }
                         }
 
-                        // Final AR index. No more than 21 AR entries ever reach the list.
+                        // Final fixed AR index; the loop after it adds entries 21 onward.
                         try
                         {
                             retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
@@ -1797,6 +1814,12 @@ namespace DailyReport_Updater
                             }
                             catch { }
                         }
+
+                        // Entries after index 20 follow in the order of the setting.
+                        for (ii = 21; ii < retSalespersonCodes.Length; ii++)
+                        {
+                            li_SalesEmail.Items.Add(retSalespersonCodes[ii].ToString());
+                        }
                     }
                 }
                 else if (webBrowserRE.Visible)
@@ -1808,14 +1831,14 @@ namespace DailyReport_Updater
                     // and 18 blocks end in the catch.
                     int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
-                    // An RE value without a comma adds nothing.
-                    if (commacount > 0)
+                    // An empty RE value adds nothing.
+                    if (somedata != "")
                     {
                         // StringSplitOptions.None keeps empty entries, and this branch adds them
                         // like the others.
                         string[] retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
                         
-                        // Index 0 is in range once at least one comma is present.
+                        // Index 0 is always in range.
                         li_SalesEmail.Items.Add(retSalespersonCodes[0].ToString());
 
 
@@ -2127,7 +2150,7 @@ namespace DailyReport_Updater
                             catch { }
                         }
 
-                        // Index 20 is the last RE entry read, which caps this region at 21 items.
+                        // Index 20 is the last fixed RE block; the loop after it adds the rest.
                         try
                         {
                             retSalespersonCodes = somedata.Split(new string[] { "," }, StringSplitOptions.None);
@@ -2143,6 +2166,12 @@ namespace DailyReport_Updater
                             }
                             catch { }
                         }
+
+                        // Entries after index 20 follow in the order of the setting.
+                        for (ii = 21; ii < retSalespersonCodes.Length; ii++)
+                        {
+                            li_SalesEmail.Items.Add(retSalespersonCodes[ii].ToString());
+                        }
                     }
 
                 }
@@ -2150,7 +2179,7 @@ namespace DailyReport_Updater
 
                 
             }
-            // Runs on every path: test mode, a region value with no comma, no visible browser, or
+            // Runs on every path: test mode, an empty region value, no visible browser, or
             // a region whose entries were all empty. The panel can therefore appear with an empty
             // or unchanged recipient list.
             gro_Email.Visible = true;

@@ -451,7 +451,7 @@ namespace DailyReport_Updater
 
                 if (CurSecond == "0" || CurSecond == "2" || CurSecond == "4" || CurSecond == "6" || CurSecond == "8")
                 {
-                    la_Percent.Text = "Pulling ... " + ((System.Convert.ToDecimal(SLineB) / System.Convert.ToDecimal(HowManyRecordsAreWeSearching)).ToString("0.0%"));
+                    la_Percent.Text = "Pulling ... " + ((System.Convert.ToDecimal(TrackRowsb) / System.Convert.ToDecimal(TrackRows)).ToString("0.0%"));
                     la_Percent.Refresh();
                 }
 
@@ -774,15 +774,15 @@ namespace DailyReport_Updater
                             if (SONum == "")
                             {
                                 strRectuiter = strRectuiter + "<tr>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</font></td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</font></td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</font></td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "</font></td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "</font></td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</font></td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</font></td>\n";
                                 strRectuiter = strRectuiter + "<td><font Color=Red>Not Tracked</font></td>\n";
-                                strRectuiter = strRectuiter + "<td font Color=Red>" + TmpQty + "</td>\n";
+                                strRectuiter = strRectuiter + "<td><font Color=Red>" + TmpQty + "</font></td>\n";
                                 strRectuiter = strRectuiter + "</tr>\n\n";
                             }
                             else

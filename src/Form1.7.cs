@@ -378,9 +378,9 @@ namespace DailyReport_Updater
 
         private void textBox6_TextChanged(object sender, EventArgs e)
         {
-            // The code word is compared case-insensitively on every keystroke; each further change
-            // while the text still matches adds the two tabs again.
-            if (textBox6.Text.ToUpper() == "4PACK")
+            // The code word is the adminCode setting, compared case-insensitively on every
+            // keystroke; each further change while the text still matches adds the two tabs again.
+            if (textBox6.Text.ToUpper() == Properties.Settings.Default.adminCode.ToUpper())
             {
                 tab_Main.TabPages.Add(tab_admin);
                 tab_Main.TabPages.Add(tab_datasets);

@@ -76,13 +76,16 @@ namespace DailyReport_Updater.Tests
                 {
                     "SO-2001|10000|08:15:00|JSMITH|Quantity|100|160|A1001|C-100|Mini Cucumbers 12x1Lb",
                     "SO-2001|10000|08:40:00|JSMITH|Unit Price|24.5|26.75|A1001|C-100|Mini Cucumbers 12x1Lb",
+                    "SO-2002|10000|10:05:00|JSMITH|Unit Price||18|A1004|C-200|Long English Cucumbers 12ct",
                     "SO-2003|20000|13:10:00|JSMITH|Location Code|NFFSALESDC|NFFDC2|A1005|C-300|Organic Cocktail Tomatoes 12x340g",
                     "SO-2003|10000|08:50:00|JSMITH|Quantity|180|200|A1003|C-300|Red Bell Peppers 5Kg"
                 }, Changes(form));
                 string report = form.Get<RichTextBox>("ri_Changelog").Text;
                 Assert.Contains("<td font Color=Green>Unit Price</td><td font Color=Red>$24.50</td><td><font Color=Green><b>$26.75</b></font></td>", report);
+                // The first price of a new line has no old value.
+                Assert.Contains("<td font Color=Green>Unit Price</td><td font Color=Red></td><td><font Color=Green><b>$18.00</b></font></td>", report);
                 Assert.Contains("<b>ALL Sales Orders Changes</b>", report);
-            });
+            }, Home.SampleWith("\"Date_and_Time\": \"{today}T08:40:00\"}", ",\n    {\"User_ID\": \"JSMITH\", \"Table_No\": 37, \"Table_Caption\": \"Sales Line\", \"Field_Caption\": \"Unit Price\", \"Old_Value\": \"\", \"New_Value\": \"18\", \"Primary_Key_Field_2_Value\": \"SO-2002\", \"Primary_Key_Field_3_Value\": \"10000\", \"Date_and_Time\": \"{today}T10:05:00\"}"));
         }
 
         [Fact]

@@ -39,6 +39,29 @@ namespace DailyReport_Updater.Tests
                     form.Press("bu_SalesEmail");
                     Assert.Equal(new[] { "report.tester@mail.example" }, recipients.Items.Cast<string>());
                     Assert.True(group.Visible);
+
+                    // A saved list of one address, and one of more than 21.
+                    form.Get<CheckBox>("ch_TEST").Checked = false;
+                    string[] many = Enumerable.Range(1, 23).Select(i => "farm" + i + "@mail.example").ToArray();
+                    try
+                    {
+                        Home.Setting("outstandingPH", "\"solo@mail.example\"");
+                        form.Choose("ra_SalesFarms");
+                        form.Press("bu_SalesEmail");
+                        Assert.Equal(new[] { "solo@mail.example" }, recipients.Items.Cast<string>());
+
+                        Home.Setting("outstandingPH", string.Join(",", many.Select(m => "\"" + m + "\"")));
+                        form.Get<CheckBox>("ch_TEST").Checked = true;
+                        form.Get<CheckBox>("ch_TEST").Checked = false;
+                        form.Choose("ra_SalesCAN");
+                        form.Choose("ra_SalesFarms");
+                        form.Press("bu_SalesEmail");
+                        Assert.Equal(many, recipients.Items.Cast<string>());
+                    }
+                    finally
+                    {
+                        Home.Setting("outstandingPH", "\"farms.phases@mail.example\",\"farm.shipping@mail.example\"");
+                    }
                 }
             });
         }

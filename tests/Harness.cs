@@ -124,6 +124,27 @@ namespace DailyReport_Updater.Tests
             }
         }
 
+        /// <summary>A copy of the sample ERP data with each text put in after its anchor.</summary>
+        public static string SampleWith(params string[] anchorThenText)
+        {
+            string data = File.ReadAllText(Path.Combine(Repository, "stubs", "nav", "sample.json"));
+            for (int i = 0; i < anchorThenText.Length; i += 2)
+            {
+                Assert.Contains(anchorThenText[i], data);
+                data = data.Replace(anchorThenText[i], anchorThenText[i] + anchorThenText[i + 1]);
+            }
+            string path = Path.Combine(Root, "erp-data.json");
+            File.WriteAllText(path, data);
+            return path;
+        }
+
+        /// <summary>Sets one of the program's settings for this run, as a .config file would.</summary>
+        public static void Setting(string name, string value)
+        {
+            object settings = typeof(Form1).Assembly.GetType("DailyReport_Updater.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, value, new object[] { name });
+        }
+
         public static readonly string[] AllWorkbooks = { "QC-One_Creditials_DB.xlsx", "QC-One_Items_DB.xlsx", "QC-One_UOM_DB.xlsx" };
     }
 
@@ -158,9 +179,11 @@ namespace DailyReport_Updater.Tests
             }
         }
 
+        /// <summary>The ERP stand-in on the sample data, or on a data file in the arguments.</summary>
         public static StandIn Erp(params string[] arguments)
         {
-            return new StandIn(Path.Combine("nav", "server.py"), 7448, new[] { Path.Combine(Home.Repository, "stubs", "nav", "sample.json"), "--quiet" }.Concat(arguments).ToArray());
+            string data = arguments.FirstOrDefault(a => a.EndsWith(".json")) ?? Path.Combine(Home.Repository, "stubs", "nav", "sample.json");
+            return new StandIn(Path.Combine("nav", "server.py"), 7448, new[] { data, "--quiet" }.Concat(arguments.Where(a => a != data)).ToArray());
         }
 
         public bool Logged(string text)

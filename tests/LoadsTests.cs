@@ -7,9 +7,9 @@ namespace DailyReport_Updater.Tests
 {
     public class LoadsTests
     {
-        private static void WithReport(Action<Form1, Dialogs> check)
+        private static void WithReport(Action<Form1, Dialogs> check, params string[] erpArguments)
         {
-            Program.WithSampleData(new string[0], (form, dialogs) =>
+            Program.WithSampleData(erpArguments, (form, dialogs) =>
             {
                 form.Open("tab_salesloads");
                 form.Press("bu_LoadsCalcu");
@@ -40,8 +40,8 @@ namespace DailyReport_Updater.Tests
                 // L-200: 60 A1005 from CA, 200 A1003 from US.
                 Assert.Contains(Total("L-200", "60", "200", "260", "600", "2,400", "3,000", "0.5", "2", "2.5"), report);
                 // Tomorrow, L-300: 80 A1001 from CA, 90 A1004 from US; L-400: 120 A1002 from CA.
-                Assert.Contains(Total("L-300", "80", "90", "170", "1040", "1350", "2390", "1", "1", "2"), report);
-                Assert.Contains(Total("L-400", "120", "0", "120", "1920", "0", "1920", "2", "0", "2"), report);
+                Assert.Contains(Total("L-300", "80", "90", "170", "1,040", "1,350", "2,390", "1", "1", "2"), report);
+                Assert.Contains(Total("L-400", "120", "0", "120", "1,920", "0", "1,920", "2", "0", "2"), report);
                 foreach (string figure in new[]
                 {
                     "Today's Weight from CAN:&nbsp;&nbsp;&nbsp;&nbsp;<font Color=Red>3,355</font>",
@@ -67,6 +67,25 @@ namespace DailyReport_Updater.Tests
                 Assert.Equal(new[] { "SO-2004|A1004", "SO-2004|A1001", "SO-2005|A1002" }, form.Rows("dg_TomorrowDetails").Select(r => r[0] + "|" + r[10]));
                 Assert.Equal(new[] { "SO-2004|170|2", "SO-2005|120|2" }, form.Rows("dg_TomorrowSummary").Select(r => r[0] + "|" + r[6] + "|" + r[12]));
             });
+        }
+
+        [Fact]
+        public void AnItemWithoutWeightOrQuantityAndAnOrderWithoutItemsKeepTheLoadTotalsRight()
+        {
+            const string order = "{\"No\": \"{0}\", \"External_Document_No\": \"PO-1\", \"IBNAT_Customer_Appointment_No\": \"AP-1\", \"IBNAT_Customer_Appointment_Date\": \"{today}T00:00:00\", \"IBNAT_Customer_Appointment_Time\": \"13:00:00\", \"Campaign_No\": \"\", \"Sell_to_Customer_Name\": \"{1}\", \"Ship_to_City\": \"HALIFAX\", "
+                + "\"IBNAT_Appoint_Date\": \"{today}T00:00:00\", \"Shipping_Agent_Code95469\": \"SOUTHLINE\", \"Shipment_Date78900\": \"{today}T00:00:00\", \"IBNAT_Appoint_Time\": \"13:00:00\", \"IBNAT_Load_No\": \"L-500\", \"Completely_Shipped36869\": false}";
+            const string line = "{\"Document_No\": \"{0}\", \"Type\": \"Item\", \"No\": \"{1}\", \"Quantity\": \"{2}\", \"Location_Code\": \"NFFSALESDC\"}";
+            WithReport((form, dialogs) =>
+            {
+                Assert.Equal(new[] { "Download complete" }, dialogs.Seen);
+                // A1009 is in neither sheet: 10 cases at 11 lbs and 90 cases a pallet. The A1001
+                // line has no quantity, and SO-2007 has no "A" item.
+                Assert.Contains(Total("L-500", "10", "0", "10", "110", "0", "110", "0.1", "0", "0.1"), form.Get<RichTextBox>("ri_Loads").Text);
+                Assert.Equal(new[] { "A1001|13|0", "A1009|11|110" }, form.Rows("dg_TodayDetails").Where(r => r[0] == "SO-2006").Select(r => r[10] + "|" + r[12] + "|" + r[19]));
+                Assert.Equal(new[] { "SO-2006|10", "SO-2007|" }, form.Rows("dg_TodaySummary").Where(r => r[13] == "L-500").Select(r => r[0] + "|" + r[6]));
+            }, Home.SampleWith("\"L-200\", \"Completely_Shipped36869\": false}", ",\n" + order.Replace("{0}", "SO-2006").Replace("{1}", "SEASIDE MARKET") + ",\n" + order.Replace("{0}", "SO-2007").Replace("{1}", "BAYVIEW FOODS"),
+                "\"Sell_to_Customer_No\": \"C-500\"}", ",\n" + line.Replace("{0}", "SO-2006").Replace("{1}", "A1009").Replace("{2}", "10") + ",\n" + line.Replace("{0}", "SO-2006").Replace("{1}", "A1001").Replace("{2}", "")
+                    + ",\n" + line.Replace("{0}", "SO-2007").Replace("{1}", "B2001").Replace("{2}", "5")));
         }
 
         [Fact]

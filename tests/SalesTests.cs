@@ -59,7 +59,7 @@ namespace DailyReport_Updater.Tests
                 Assert.Contains("<b>10</b>lbs item tracked of the <b>30</b>lbs ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***", salesDc);
                 Assert.Contains("25</b>cs&nbsp;&nbsp;&nbsp;&nbsp;\n<i>Organic Cocktail Tomatoes 12x340g</i>&nbsp;ordered<br />\n\n&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b><Font Color=Red>***Not Item Tracked***", salesDc);
                 Assert.Contains("<td Color=Black>L-501</td>", salesDc);
-                Assert.Contains("<td><font Color=Red>Not Tracked</font></td>\n<td font Color=Red>5</td>", salesDc);
+                Assert.Contains("<td><font Color=Red>Not Tracked</font></td>\n<td><font Color=Red>5</font></td>", salesDc);
                 Assert.DoesNotContain("Zz Test Account", string.Concat(Notices.Select(n => form.Get<RichTextBox>(n).Text)));
                 Assert.Contains("A1002&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(40lbs)</b>&nbsp;&nbsp;&nbsp;&nbsp;DC2", form.Get<RichTextBox>("ri_SalesUSA").Text);
                 Assert.Contains("<b>(18cs)</b>&nbsp;&nbsp;&nbsp;&nbsp;PH1", form.Get<RichTextBox>("ri_SalesFarms").Text);

@@ -113,5 +113,31 @@ namespace DailyReport_Updater.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TheCodeWordIsTheSitesAdminCodeSetting()
+        {
+            Home.Prepare();
+            Ui.Run(() =>
+            {
+                Home.Setting("adminCode", "Crate7");
+                try
+                {
+                    using (Form1 form = Program.Start())
+                    {
+                        TextBox code = form.Get<TextBox>("textBox6");
+                        form.Press("bu_MainTarget");
+                        code.Text = "4pack";
+                        Assert.Equal(3, form.Get<TabControl>("tab_Main").TabCount);
+                        code.Text = "crate7";
+                        Assert.Equal(5, form.Get<TabControl>("tab_Main").TabCount);
+                    }
+                }
+                finally
+                {
+                    Home.Setting("adminCode", "4PACK");
+                }
+            });
+        }
     }
 }

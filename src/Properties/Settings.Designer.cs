@@ -105,5 +105,15 @@ namespace DailyReport_Updater.Properties
                 this["outstandingRE"] = value;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("4PACK")]
+        public string adminCode
+        {
+            get
+            {
+                return ((string)(this["adminCode"]));
+            }
+        }
     }
 }
