@@ -42,7 +42,6 @@ namespace DailyReport_Updater
                     string somedata = Properties.Settings.Default.outstandingSA.ToString().Replace("\"", "");
                     // Worked example: S1,S2,S3 holds 2 commas, so the split below yields 3
                     // entries.
-                    int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
                     // An empty value adds nothing. A single code with no comma is added on its
                     // own.
@@ -420,7 +419,6 @@ namespace DailyReport_Updater
                     string somedata = Properties.Settings.Default.outstandingDC.ToString().Replace("\"", "");
                     // Worked example: A,B gives 1 comma and 2 entries, so only the first two adds
                     // below succeed.
-                    int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
                     // An empty DC value adds nothing; a single code is added.
                     if (somedata != "")
@@ -774,7 +772,6 @@ namespace DailyReport_Updater
                     string somedata = Properties.Settings.Default.outstandingPH.ToString().Replace("\"", "");
                     // Worked example: P1,P2,P3,P4 has 3 commas and 4 entries. Indices 4 to 20 then
                     // fall into the catches, which is 17 blocks adding nothing.
-                    int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
                     // An empty PH value adds nothing.
                     if (somedata != "")
@@ -1127,7 +1124,6 @@ namespace DailyReport_Updater
                     string somedata = Properties.Settings.Default.outstandingCA.ToString().Replace("\"", "");
                     // Worked example: C1,C2 yields 1 comma and 2 entries, giving 2 items. 19
                     // blocks then end in the catch.
-                    int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
                     // An empty CA value contributes no item at all.
                     if (somedata != "")
@@ -1479,7 +1475,6 @@ namespace DailyReport_Updater
                     string somedata = Properties.Settings.Default.outstandingAR.ToString().Replace("\"", "");
                     // Worked example: A1,A2,A3,A4,A5 has 4 commas and 5 entries. Indices 5 to 20
                     // are missing, so 16 blocks end in the catch.
-                    int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
                     // An empty AR value adds nothing; a single code is added.
                     if (somedata != "")
@@ -1829,7 +1824,6 @@ namespace DailyReport_Updater
                     string somedata = Properties.Settings.Default.outstandingRE.ToString().Replace("\"", "");
                     // Worked example: R1,R2,R3 yields 2 commas and 3 entries, so 3 items are added
                     // and 18 blocks end in the catch.
-                    int commacount = somedata.ToString().Count(x => x == ',');
                     int ii = 0;
                     // An empty RE value adds nothing.
                     if (somedata != "")

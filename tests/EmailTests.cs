@@ -43,9 +43,9 @@ namespace DailyReport_Updater.Tests
                     // A saved list of one address, and one of more than 21.
                     form.Get<CheckBox>("ch_TEST").Checked = false;
                     string[] many = Enumerable.Range(1, 23).Select(i => "farm" + i + "@mail.example").ToArray();
+                    string before = Home.Setting("outstandingPH", "\"solo@mail.example\"");
                     try
                     {
-                        Home.Setting("outstandingPH", "\"solo@mail.example\"");
                         form.Choose("ra_SalesFarms");
                         form.Press("bu_SalesEmail");
                         Assert.Equal(new[] { "solo@mail.example" }, recipients.Items.Cast<string>());
@@ -60,7 +60,7 @@ namespace DailyReport_Updater.Tests
                     }
                     finally
                     {
-                        Home.Setting("outstandingPH", "\"farms.phases@mail.example\",\"farm.shipping@mail.example\"");
+                        Home.Setting("outstandingPH", before);
                     }
                 }
             });

@@ -138,11 +138,17 @@ namespace DailyReport_Updater.Tests
             return path;
         }
 
-        /// <summary>Sets one of the program's settings for this run, as a .config file would.</summary>
-        public static void Setting(string name, string value)
+        /// <summary>
+        /// Sets one of the program's settings for this run, as a .config file would, and returns
+        /// the value it had.
+        /// </summary>
+        public static string Setting(string name, string value)
         {
             object settings = typeof(Form1).Assembly.GetType("DailyReport_Updater.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings.GetType().GetProperty("Item", new[] { typeof(string) }).SetValue(settings, value, new object[] { name });
+            PropertyInfo item = settings.GetType().GetProperty("Item", new[] { typeof(string) });
+            string before = (string)item.GetValue(settings, new object[] { name });
+            item.SetValue(settings, value, new object[] { name });
+            return before;
         }
 
         public static readonly string[] AllWorkbooks = { "QC-One_Creditials_DB.xlsx", "QC-One_Items_DB.xlsx", "QC-One_UOM_DB.xlsx" };

@@ -120,7 +120,7 @@ namespace DailyReport_Updater.Tests
             Home.Prepare();
             Ui.Run(() =>
             {
-                Home.Setting("adminCode", "Crate7");
+                string before = Home.Setting("adminCode", "Crate7");
                 try
                 {
                     using (Form1 form = Program.Start())
@@ -135,7 +135,7 @@ namespace DailyReport_Updater.Tests
                 }
                 finally
                 {
-                    Home.Setting("adminCode", "4PACK");
+                    Home.Setting("adminCode", before);
                 }
             });
         }
