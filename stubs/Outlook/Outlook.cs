@@ -1,7 +1,7 @@
 // Stand-in for Microsoft.Office.Interop.Outlook, which needs Outlook itself and no registry
-// serves. Compiled into the program off Windows. Only the members that Form1.7.cs calls are here;
-// Send() delivers for real through System.Net.Mail into the pickup folder <Documents>/Outbox,
-// so each sent message is an .eml file there.
+// serves. Compiled into the program off Windows. Only the members that Form1.Handlers.cs calls
+// are here; Send() delivers for real through System.Net.Mail into the pickup folder
+// <Documents>/Outbox, so each sent message is an .eml file there.
 using System;
 using System.Collections.Generic;
 using System.IO;
