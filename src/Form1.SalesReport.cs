@@ -37,7 +37,7 @@ namespace DailyReport_Updater
             string SOIDate = "";
             string SOPiDate = "";
             string SOTime = "";
-            string SOCSN = "";
+            string SOShipped = "";
             string SOCampaign = "";
 
             // The date is written as yyyy-MM-dd because it is pasted straight into the OData
@@ -102,13 +102,13 @@ namespace DailyReport_Updater
                     // below is found the same way. That only lines up if each record carries every
                     // field in the same order; a record missing one field shifts that field's
                     // values onto the following orders.
-                    String[] Steravagansa = rightofquote.Split(new[] { "\"No\":\"" }, StringSplitOptions.None);
+                    String[] fieldParts = rightofquote.Split(new[] { "\"No\":\"" }, StringSplitOptions.None);
 
-                    lefttofquote = Steravagansa[SLineB].ToString();
+                    lefttofquote = fieldParts[SLineB].ToString();
 
-                    String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
+                    String[] valueParts = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                    SODoNumber = Myfabolousornaaman[0].ToString();
+                    SODoNumber = valueParts[0].ToString();
 
                 }
                 catch
@@ -124,13 +124,13 @@ namespace DailyReport_Updater
                 // from the previous order.
                 try
                 {
-                    String[] Steravagansa = rightofquote.Split(new[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None);
+                    String[] fieldParts = rightofquote.Split(new[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None);
 
-                    lefttofquote = Steravagansa[SLineB].ToString();
+                    lefttofquote = fieldParts[SLineB].ToString();
 
-                    String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
+                    String[] valueParts = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                    SOName = Myfabolousornaaman[0].ToString();
+                    SOName = valueParts[0].ToString();
                     // The name is lowered first because ToTitleCase leaves all-capital words
                     // unchanged. "FRESH MART" becomes "Fresh Mart" only after this step.
                     SOName = SOName.ToLower();
@@ -145,16 +145,16 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    String[] Steravagansa = rightofquote.Split(new[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None);
+                    String[] fieldParts = rightofquote.Split(new[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None);
 
-                    lefttofquote = Steravagansa[SLineB].ToString();
+                    lefttofquote = fieldParts[SLineB].ToString();
 
                     // The city ends at the next quote mark. The "\"," separator used for other
                     // fields would fail to stop the value if the city were the last field in the
                     // record.
-                    String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
+                    String[] valueParts = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
 
-                    SOAdCity = Myfabolousornaaman[0].ToString();
+                    SOAdCity = valueParts[0].ToString();
                     SOAdCity = SOAdCity.ToLower();
                     SOAdCity = textInfo.ToTitleCase(SOAdCity);
 
@@ -166,13 +166,13 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    String[] Steravagansa = rightofquote.Split(new[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
+                    String[] fieldParts = rightofquote.Split(new[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
 
-                    lefttofquote = Steravagansa[SLineB].ToString();
+                    lefttofquote = fieldParts[SLineB].ToString();
 
-                    String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
+                    String[] valueParts = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
 
-                    SOLocation = Myfabolousornaaman[0].ToString();
+                    SOLocation = valueParts[0].ToString();
 
                 }
                 catch
@@ -182,13 +182,13 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    String[] Steravagansa = rightofquote.Split(new[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None);
+                    String[] fieldParts = rightofquote.Split(new[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None);
 
-                    lefttofquote = Steravagansa[SLineB].ToString();
+                    lefttofquote = fieldParts[SLineB].ToString();
 
-                    String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
+                    String[] valueParts = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
 
-                    SOIDate = Myfabolousornaaman[0].ToString();
+                    SOIDate = valueParts[0].ToString();
                     // The service returns a full ISO timestamp, and its first 10 characters are
                     // the yyyy-MM-dd date.
                     SOIDate = SOIDate.Substring(0, 10);
@@ -200,13 +200,13 @@ namespace DailyReport_Updater
                 }
                 try
                 {
-                    String[] Steravagansa = rightofquote.Split(new[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None);
+                    String[] fieldParts = rightofquote.Split(new[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None);
 
-                    lefttofquote = Steravagansa[SLineB].ToString();
+                    lefttofquote = fieldParts[SLineB].ToString();
 
-                    String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
+                    String[] valueParts = lefttofquote.Split(new[] { "\"" }, StringSplitOptions.None);
 
-                    SOPiDate = Myfabolousornaaman[0].ToString();
+                    SOPiDate = valueParts[0].ToString();
                     SOPiDate = SOPiDate.Substring(0, 10);
 
                 }
@@ -230,13 +230,13 @@ namespace DailyReport_Updater
                 {
                     try
                     {
-                        String[] Steravagansa = rightofquote.Split(new[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None);
+                        String[] fieldParts = rightofquote.Split(new[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None);
 
-                        lefttofquote = Steravagansa[SLineB].ToString();
+                        lefttofquote = fieldParts[SLineB].ToString();
 
-                        String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
+                        String[] valueParts = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                        SOTime = Myfabolousornaaman[0].ToString();
+                        SOTime = valueParts[0].ToString();
                         // Only the first five characters (hh:mm) of the appointment time are kept.
                         SOTime = SOTime.Substring(0, 5);
 
@@ -249,13 +249,13 @@ namespace DailyReport_Updater
                     {
                         // This boolean has no quotes around it in the JSON, so the value is cut at
                         // the next comma instead of at a quote.
-                        String[] Steravagansa = rightofquote.Split(new[] { "\"Completely_Shipped36869\":" }, StringSplitOptions.None);
+                        String[] fieldParts = rightofquote.Split(new[] { "\"Completely_Shipped36869\":" }, StringSplitOptions.None);
 
-                        lefttofquote = Steravagansa[SLineB].ToString();
+                        lefttofquote = fieldParts[SLineB].ToString();
 
-                        String[] Myfabolousornaaman = lefttofquote.Split(new[] { "," }, StringSplitOptions.None);
+                        String[] valueParts = lefttofquote.Split(new[] { "," }, StringSplitOptions.None);
 
-                        SOCSN = Myfabolousornaaman[0].ToString();
+                        SOShipped = valueParts[0].ToString();
 
                     }
                     catch
@@ -265,13 +265,13 @@ namespace DailyReport_Updater
                     try
                     {
 
-                        String[] Steravagansa = rightofquote.Split(new[] { "\"Campaign_No\":\"" }, StringSplitOptions.None);
+                        String[] fieldParts = rightofquote.Split(new[] { "\"Campaign_No\":\"" }, StringSplitOptions.None);
 
-                        lefttofquote = Steravagansa[SLineB].ToString();
+                        lefttofquote = fieldParts[SLineB].ToString();
 
-                        String[] Myfabolousornaaman = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
+                        String[] valueParts = lefttofquote.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                        SOCampaign = Myfabolousornaaman[0].ToString();
+                        SOCampaign = valueParts[0].ToString();
 
                     }
                     catch
@@ -279,7 +279,7 @@ namespace DailyReport_Updater
 
                     }
 
-                    string CurFormula = "";
+                    string CurContent = "";
                     string SOIText = "";
 
 
@@ -296,15 +296,15 @@ namespace DailyReport_Updater
 
                     IRestResponse response1 = client1.Execute(request1);
 
-                    CurFormula = response1.Content;
+                    CurContent = response1.Content;
 
                     int SLine2 = 1;
 
-                    string SODoNumber2 = "";
-                    string SOIPCode2f = "";
+                    string SOItemNo = "";
+                    string SOItemDescription = "";
                     string SOLocation2 = "";
-                    string SOCSN1 = "";
-                    string SOCSN2 = "";
+                    string SOOutstandingQty = "";
+                    string SOQuantity = "";
 
 
                     // Like the order loop, this ends only through the break when the line split
@@ -312,25 +312,25 @@ namespace DailyReport_Updater
                     while (SLine2 != 0)
                     {
                         // These fields are cleared for every line so a parse failure leaves an
-                        // empty string rather than the previous line's value. SOCSN2 is not
+                        // empty string rather than the previous line's value. SOQuantity is not
                         // cleared, so a failed Quantity keeps the last one.
-                        SODoNumber2 = "";
-                        SOIPCode2f = "";
+                        SOItemNo = "";
+                        SOItemDescription = "";
                         SOLocation2 = "";
-                        SOCSN1 = "";
+                        SOOutstandingQty = "";
 
                         try
                         {
 
                             // The marker includes the leading quote, so "Document_No":" does not
                             // match it; only the item number field does.
-                            String[] Steravagansa = CurFormula.Split(new[] { "\"No\":\"" }, StringSplitOptions.None);
+                            String[] fieldParts = CurContent.Split(new[] { "\"No\":\"" }, StringSplitOptions.None);
 
-                            SOIText = Steravagansa[SLine2].ToString();
+                            SOIText = fieldParts[SLine2].ToString();
 
-                            String[] Myfabolousornaaman = SOIText.Split(new[] { "\"," }, StringSplitOptions.None);
+                            String[] valueParts = SOIText.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                            SODoNumber2 = Myfabolousornaaman[0].ToString();
+                            SOItemNo = valueParts[0].ToString();
 
                         }
                         catch
@@ -341,13 +341,13 @@ namespace DailyReport_Updater
                         }
                         try
                         {
-                            String[] Steravagansa = CurFormula.Split(new[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
+                            String[] fieldParts = CurContent.Split(new[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
 
-                            SOIText = Steravagansa[SLine2].ToString();
+                            SOIText = fieldParts[SLine2].ToString();
 
-                            String[] Myfabolousornaaman = SOIText.Split(new[] { "\"," }, StringSplitOptions.None);
+                            String[] valueParts = SOIText.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                            SOLocation2 = Myfabolousornaaman[0].ToString();
+                            SOLocation2 = valueParts[0].ToString();
 
                         }
                         catch
@@ -356,13 +356,13 @@ namespace DailyReport_Updater
                         }
                         try
                         {
-                            String[] Steravagansa = CurFormula.Split(new[] { "\"Outstanding_Quantity\":\"" }, StringSplitOptions.None);
+                            String[] fieldParts = CurContent.Split(new[] { "\"Outstanding_Quantity\":\"" }, StringSplitOptions.None);
 
-                            SOIText = Steravagansa[SLine2].ToString();
+                            SOIText = fieldParts[SLine2].ToString();
 
-                            String[] Myfabolousornaaman = SOIText.Split(new[] { "\"" }, StringSplitOptions.None);
+                            String[] valueParts = SOIText.Split(new[] { "\"" }, StringSplitOptions.None);
 
-                            SOCSN1 = Myfabolousornaaman[0].ToString();
+                            SOOutstandingQty = valueParts[0].ToString();
 
                         }
                         catch
@@ -375,13 +375,13 @@ namespace DailyReport_Updater
                             // matching. This finds only the plain Quantity field. The service
                             // sends both quantities as quoted text, so each value ends at the next
                             // quote.
-                            String[] Steravagansa = CurFormula.Split(new[] { "\"Quantity\":\"" }, StringSplitOptions.None);
+                            String[] fieldParts = CurContent.Split(new[] { "\"Quantity\":\"" }, StringSplitOptions.None);
 
-                            SOIText = Steravagansa[SLine2].ToString();
+                            SOIText = fieldParts[SLine2].ToString();
 
-                            String[] Myfabolousornaaman = SOIText.Split(new[] { "\"" }, StringSplitOptions.None);
+                            String[] valueParts = SOIText.Split(new[] { "\"" }, StringSplitOptions.None);
 
-                            SOCSN2 = Myfabolousornaaman[0].ToString();
+                            SOQuantity = valueParts[0].ToString();
 
                         }
                         catch
@@ -392,13 +392,13 @@ namespace DailyReport_Updater
                         // The last row is skipped because RowCount includes the grid's blank
                         // new-row line. The description stays empty if the item is not listed in
                         // dgv_DataSetITEMS.
-                        for (int code2save = 0; code2save < dgv_DataSetITEMS.RowCount - 1; code2save++)
+                        for (int itemRow = 0; itemRow < dgv_DataSetITEMS.RowCount - 1; itemRow++)
                         {
 
 
-                            if (dgv_DataSetITEMS.Rows[code2save].Cells[0].Value.ToString().Trim() == SODoNumber2)
+                            if (dgv_DataSetITEMS.Rows[itemRow].Cells[0].Value.ToString().Trim() == SOItemNo)
                             {
-                                SOIPCode2f = dgv_DataSetITEMS.Rows[code2save].Cells[1].Value.ToString();
+                                SOItemDescription = dgv_DataSetITEMS.Rows[itemRow].Cells[1].Value.ToString();
                                 break;
                             }
 
@@ -409,7 +409,7 @@ namespace DailyReport_Updater
                         // outstanding quantity, 9 line location, 10 description, 11 campaign.
                         // Columns 12 to 14 are filled in the next pass. Convert.ToDecimal throws
                         // on a quantity that is not numeric.
-                        dg_SalesData.Rows.Add(SODoNumber, SOName, SOAdCity, SOIDate, SOTime, SOCSN, SODoNumber2, System.Convert.ToDecimal(SOCSN2), System.Convert.ToDecimal(SOCSN1), SOLocation2, SOIPCode2f, SOCampaign);
+                        dg_SalesData.Rows.Add(SODoNumber, SOName, SOAdCity, SOIDate, SOTime, SOShipped, SOItemNo, System.Convert.ToDecimal(SOQuantity), System.Convert.ToDecimal(SOOutstandingQty), SOLocation2, SOItemDescription, SOCampaign);
 
                         SLine2 = SLine2 + 1;
                     }
@@ -531,22 +531,22 @@ namespace DailyReport_Updater
             ri_SalesUSA.Text = "Hello USA Team,<br />The following sales order lines have outstanding quantities for DC2 and Delta: (Need to be shipped in NAV)<br />\n";
             ri_SalesFarms.Text = "Hello Phases,<br />The following sales order lines have outstanding quantities for our Farm Locations: (Need to be shipped in NAV)<br />\n\n";
 
-            string strRectuiter;
+            string lotTableHTML;
             // The lot table header is built once here. Rows are added only for NFFSALESDC lines,
             // and the table is shown only on the Sales-DC page.
-            strRectuiter = "<table width='100%' style='border:Solid 2px Red;'>\n";
-            strRectuiter = strRectuiter + "<tr>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Sales Order</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Customer</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>City</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Ship Date</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Item No</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Description</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Outstanding Qty</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Lot No</font></td>\n";
-            strRectuiter = strRectuiter + "<td><font Color=Blue>Tracked Qty</font></td>\n";
+            lotTableHTML = "<table width='100%' style='border:Solid 2px Red;'>\n";
+            lotTableHTML = lotTableHTML + "<tr>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Sales Order</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Customer</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>City</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Ship Date</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Item No</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Description</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Outstanding Qty</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Lot No</font></td>\n";
+            lotTableHTML = lotTableHTML + "<td><font Color=Blue>Tracked Qty</font></td>\n";
 
-            strRectuiter = strRectuiter + "</tr>";
+            lotTableHTML = lotTableHTML + "</tr>";
 
             // Each of these holds the last order number written to one notice. A header line is
             // written only when the order changes. This works because each order's lines were
@@ -563,11 +563,11 @@ namespace DailyReport_Updater
             while (SOLine3 < dg_SalesData.RowCount - 1)
             {
                 // The unit shown is lbs when the description contains "Lbs" and cs otherwise.
-                string PopQty = "cs";
+                string qtyUnit = "cs";
 
                 if (dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString().Contains("Lbs"))
                 {
-                    PopQty = "lbs";
+                    qtyUnit = "lbs";
                 }
 
                 // The branches are checked in this order, and a line goes only to the first notice
@@ -582,14 +582,14 @@ namespace DailyReport_Updater
                         // the indented item line.
                         if (dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() == CurSO2)
                         {
-                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
                         }
                         else
                         {
                             ri_SalesRedirects.Text = ri_SalesRedirects.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n\n";
 
 
-                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesRedirects.Text = ri_SalesRedirects.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                             CurSO2 = dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString();
                         }
@@ -601,7 +601,7 @@ namespace DailyReport_Updater
                         ri_SalesRedirects.Text = ri_SalesRedirects.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n\n";
 
 
-                        ri_SalesRedirects.Text = ri_SalesRedirects.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                        ri_SalesRedirects.Text = ri_SalesRedirects.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
                     }
 
                 }
@@ -613,12 +613,12 @@ namespace DailyReport_Updater
                     {
                         if (dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() == CurSo4)
                         {
-                            ri_SalesCancellations.Text = ri_SalesCancellations.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesCancellations.Text = ri_SalesCancellations.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
                         }
                         else
                         {
                             ri_SalesCancellations.Text = ri_SalesCancellations.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n\n";
-                            ri_SalesCancellations.Text = ri_SalesCancellations.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesCancellations.Text = ri_SalesCancellations.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                             CurSo4 = dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString();
                         }
@@ -628,7 +628,7 @@ namespace DailyReport_Updater
                         ri_SalesCancellations.Text = ri_SalesCancellations.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n\n";
 
 
-                        ri_SalesCancellations.Text = ri_SalesCancellations.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                        ri_SalesCancellations.Text = ri_SalesCancellations.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                     }
                 }
@@ -639,12 +639,12 @@ namespace DailyReport_Updater
                     {
                         if (dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() == CurSO)
                         {
-                            ri_SalesCorrections.Text = ri_SalesCorrections.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesCorrections.Text = ri_SalesCorrections.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
                         }
                         else
                         {
                             ri_SalesCorrections.Text = ri_SalesCorrections.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n\n";
-                            ri_SalesCorrections.Text = ri_SalesCorrections.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesCorrections.Text = ri_SalesCorrections.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                             CurSO = dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString();
                         }
@@ -654,7 +654,7 @@ namespace DailyReport_Updater
                         ri_SalesCorrections.Text = ri_SalesCorrections.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n\n";
 
 
-                        ri_SalesCorrections.Text = ri_SalesCorrections.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                        ri_SalesCorrections.Text = ri_SalesCorrections.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                     }
                 }
@@ -672,14 +672,14 @@ namespace DailyReport_Updater
                         {
                             if (dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() == CurSO3)
                             {
-                                ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>\n" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</b>" + PopQty + "&nbsp;&nbsp;&nbsp;&nbsp;\n<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i>&nbsp;ordered<br />\n\n";
+                                ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<b>\n" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</b>" + qtyUnit + "&nbsp;&nbsp;&nbsp;&nbsp;\n<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i>&nbsp;ordered<br />\n\n";
                             }
                             else
                             {
                                 ri_SalesCAN.Text = ri_SalesCAN.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "\n</b>&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "\n&nbsp;&nbsp;&nbsp;&nbsp;<i><b>\n" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n";
 
 
-                                ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "\n&nbsp;&nbsp;&nbsp;&nbsp;<b>\n" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</b>" + PopQty + "&nbsp;&nbsp;&nbsp;&nbsp;\n<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i>&nbsp;ordered<br />\n\n";
+                                ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "\n&nbsp;&nbsp;&nbsp;&nbsp;<b>\n" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</b>" + qtyUnit + "&nbsp;&nbsp;&nbsp;&nbsp;\n<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i>&nbsp;ordered<br />\n\n";
 
 
                                 CurSO3 = dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString();
@@ -690,11 +690,11 @@ namespace DailyReport_Updater
                             ri_SalesCAN.Text = ri_SalesCAN.Text + "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "\n</b>&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "\n&nbsp;&nbsp;&nbsp;&nbsp;<i><b>\n" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n\n";
 
 
-                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "\n&nbsp;&nbsp;&nbsp;&nbsp;<b>\n" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</b>" + PopQty + "&nbsp;&nbsp;&nbsp;&nbsp;\n<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i>&nbsp;ordered<br />\n\n";
+                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;\n" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "\n&nbsp;&nbsp;&nbsp;&nbsp;<b>\n" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</b>" + qtyUnit + "&nbsp;&nbsp;&nbsp;&nbsp;\n<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i>&nbsp;ordered<br />\n\n";
 
                         }
 
-                        string CurFormula = "";
+                        string CurContent = "";
                         string CurLot = "";
 
                         // Reservations are looked up per line by warehouse, item and source order.
@@ -710,30 +710,30 @@ namespace DailyReport_Updater
                         IRestResponse response3 = client3.Execute(request3);
 
 
-                        CurFormula = response3.Content;
+                        CurContent = response3.Content;
 
                         int SLine2 = 1;
-                        string SONum = "";
-                        string TmpQty = "";
+                        string lotNo = "";
+                        string lotQty = "";
                         decimal AccumQtyplus = 0;
 
 
                         // The loop ends when the Lot_No split runs out of pieces.
                         while (SLine2 != 0)
                         {
-                            SONum = "";
-                            TmpQty = "";
+                            lotNo = "";
+                            lotQty = "";
 
 
                             try
                             {
-                                String[] Steravagansa = CurFormula.Split(new[] { "\"Lot_No\":\"" }, StringSplitOptions.None);
+                                String[] fieldParts = CurContent.Split(new[] { "\"Lot_No\":\"" }, StringSplitOptions.None);
 
-                                CurLot = Steravagansa[SLine2].ToString();
+                                CurLot = fieldParts[SLine2].ToString();
 
-                                String[] Myfabolousornaaman = CurLot.Split(new[] { "\"," }, StringSplitOptions.None);
+                                String[] valueParts = CurLot.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                                SONum = Myfabolousornaaman[0].ToString();
+                                lotNo = valueParts[0].ToString();
 
                             }
                             catch
@@ -744,16 +744,16 @@ namespace DailyReport_Updater
                             }
                             try
                             {
-                                String[] Steravagansa = CurFormula.Split(new[] { "\"Quantity_Base\":\"" }, StringSplitOptions.None);
+                                String[] fieldParts = CurContent.Split(new[] { "\"Quantity_Base\":\"" }, StringSplitOptions.None);
 
-                                CurLot = Steravagansa[SLine2].ToString();
+                                CurLot = fieldParts[SLine2].ToString();
 
-                                String[] Myfabolousornaaman = CurLot.Split(new[] { "\"," }, StringSplitOptions.None);
+                                String[] valueParts = CurLot.Split(new[] { "\"," }, StringSplitOptions.None);
 
-                                TmpQty = Myfabolousornaaman[0].ToString();
+                                lotQty = valueParts[0].ToString();
                                 // Quantity_Base is negated before display, so a reservation of -5
                                 // is shown and added as 5.
-                                TmpQty = (System.Convert.ToDecimal(TmpQty) * -1).ToString();
+                                lotQty = (System.Convert.ToDecimal(lotQty) * -1).ToString();
 
                             }
                             catch
@@ -763,41 +763,41 @@ namespace DailyReport_Updater
 
                             // An empty lot number counts as not tracked. It adds nothing to the
                             // total and gets a red row in the lot table.
-                            if (SONum != "")
+                            if (lotNo != "")
                             {
-                                AccumQtyplus = AccumQtyplus + System.Convert.ToDecimal(TmpQty);
+                                AccumQtyplus = AccumQtyplus + System.Convert.ToDecimal(lotQty);
                                 ri_SalesCAN.Text = ri_SalesCAN.Text +
-                                "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;-&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>" + TmpQty + "</b>" + PopQty + "&nbsp;&nbsp;&nbsp;&nbsp;" + SONum + "&nbsp;tracked<br />\n\n\n";
+                                "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;-&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>" + lotQty + "</b>" + qtyUnit + "&nbsp;&nbsp;&nbsp;&nbsp;" + lotNo + "&nbsp;tracked<br />\n\n\n";
 
                             }
 
-                            if (SONum == "")
+                            if (lotNo == "")
                             {
-                                strRectuiter = strRectuiter + "<tr>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>Not Tracked</font></td>\n";
-                                strRectuiter = strRectuiter + "<td><font Color=Red>" + TmpQty + "</font></td>\n";
-                                strRectuiter = strRectuiter + "</tr>\n\n";
+                                lotTableHTML = lotTableHTML + "<tr>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>Not Tracked</font></td>\n";
+                                lotTableHTML = lotTableHTML + "<td><font Color=Red>" + lotQty + "</font></td>\n";
+                                lotTableHTML = lotTableHTML + "</tr>\n\n";
                             }
                             else
                             {
-                                strRectuiter = strRectuiter + "<tr>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + SONum + "</td>\n";
-                                strRectuiter = strRectuiter + "<td Color=Black>" + TmpQty + "</td>\n";
-                                strRectuiter = strRectuiter + "</tr>\n\n";
+                                lotTableHTML = lotTableHTML + "<tr>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + lotNo + "</td>\n";
+                                lotTableHTML = lotTableHTML + "<td Color=Black>" + lotQty + "</td>\n";
+                                lotTableHTML = lotTableHTML + "</tr>\n\n";
                             }
 
                             SLine2 = SLine2 + 1;
@@ -813,11 +813,11 @@ namespace DailyReport_Updater
                         }
                         else if (AccumQtyplus == System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value))
                         {
-                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + PopQty + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>" + PopQty + " ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***</u></b></font><br /><br />\n\n\n";
+                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + qtyUnit + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>" + qtyUnit + " ordered\n&nbsp;<Font Color=Green><b>***Fully Tracked***</u></b></font><br /><br />\n\n\n";
                         }
                         else
                         {
-                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + PopQty + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>" + PopQty + " ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***</u></b></font><br /><br />\n\n\n";
+                            ri_SalesCAN.Text = ri_SalesCAN.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;__________\n<u><b>" + AccumQtyplus + "</b>" + qtyUnit + " item tracked of the <b>" + System.Convert.ToDecimal(dg_SalesData.Rows[SOLine3].Cells[8].Value) + "</b>" + qtyUnit + " ordered\n&nbsp;<Font Color=Orange><b>***Partially Tracked***</u></b></font><br /><br />\n\n\n";
                         }
                     }
 
@@ -829,7 +829,7 @@ namespace DailyReport_Updater
                     {
                         if (dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() == CurSo4USA)
                         {
-                            ri_SalesUSA.Text = ri_SalesUSA.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesUSA.Text = ri_SalesUSA.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
                         }
                         else
                         {
@@ -839,7 +839,7 @@ namespace DailyReport_Updater
                             "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n";
 
 
-                            ri_SalesUSA.Text = ri_SalesUSA.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesUSA.Text = ri_SalesUSA.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                             CurSo4USA = dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString();
                         }
@@ -852,7 +852,7 @@ namespace DailyReport_Updater
                         // Substring(3, 3) keeps three characters starting at the fourth, so
                         // "NFFDELTA" shows as "DEL". A location shorter than six characters makes
                         // this throw.
-                        ri_SalesUSA.Text = ri_SalesUSA.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                        ri_SalesUSA.Text = ri_SalesUSA.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                     }
                 }
@@ -862,7 +862,7 @@ namespace DailyReport_Updater
                     {
                         if (dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() == CurSo4MX)
                         {
-                            ri_SalesFarms.Text = ri_SalesFarms.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesFarms.Text = ri_SalesFarms.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
                         }
                         else
                         {
@@ -870,7 +870,7 @@ namespace DailyReport_Updater
                             "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n";
 
 
-                            ri_SalesFarms.Text = ri_SalesFarms.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                            ri_SalesFarms.Text = ri_SalesFarms.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                             CurSo4MX = dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString();
                         }
@@ -881,7 +881,7 @@ namespace DailyReport_Updater
                        "<b>" + dg_SalesData.Rows[SOLine3].Cells[0].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[3].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;<i><b>" + dg_SalesData.Rows[SOLine3].Cells[1].Value.ToString() + "</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[2].Value.ToString() + "</i><br />\n";
 
 
-                        ri_SalesFarms.Text = ri_SalesFarms.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + PopQty + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
+                        ri_SalesFarms.Text = ri_SalesFarms.Text + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp; -&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[6].Value.ToString() + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<b>(" + dg_SalesData.Rows[SOLine3].Cells[8].Value.ToString() + qtyUnit + ")</b>&nbsp;&nbsp;&nbsp;&nbsp;" + dg_SalesData.Rows[SOLine3].Cells[9].Value.ToString().Substring(3, 3) + "&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<i>" + dg_SalesData.Rows[SOLine3].Cells[10].Value.ToString() + "</i><br />\n\n\n";
 
                     }
                 }
@@ -890,7 +890,7 @@ namespace DailyReport_Updater
             }
 
 
-            strRectuiter = strRectuiter + "</table>\n";
+            lotTableHTML = lotTableHTML + "</table>\n";
 
             // Each page is the greeting and rows, followed by the stphrase text and a footer of
             // link buttons. The page is assigned to its browser control to be displayed.
@@ -906,7 +906,7 @@ namespace DailyReport_Updater
 
             // Only the Sales-DC page includes the lot tracking table, placed after its stphrase
             // text.
-            ri_SalesCAN.Text = "<HTML>\n<HEAD>\n<h1 style=\"background-color:lightgrey;font-family:segoe ui light;font-size:30px;font-style:Regular; \"><font Color=\"444444\">Sales-DC Outstanding Sales Qty</font></h1></HEAD>\n<BODY><P>\n" + ri_SalesCAN.Text + stphrase5 + strRectuiter + "<div style=\"background-color:grey;color:white;padding:20px\"><tr><td><a href= 'https://intranet.example/_layouts/15/sharepoint.aspx' ><button><font size=\"4\">Sharepoint</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://intranet.example/:f:/s/ERPsystem/SHARE_LINK_PLACEHOLDER' ><button><font size=\"4\">SOP & Training Document</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://apps.powerapps.com/play/APP_ID_PLACEHOLDER?tenantId=TENANT_ID_PLACEHOLDER&source=portal&screenColor=rgba(0%2C%20176%2C%20240%2C%201)' ><button><font size=\"4\">JulianDate</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://app.powerbi.com/home' ><button><font size=\"4\">PowerBI</font></button></a></td></tr></BODY>\n</HTML>";
+            ri_SalesCAN.Text = "<HTML>\n<HEAD>\n<h1 style=\"background-color:lightgrey;font-family:segoe ui light;font-size:30px;font-style:Regular; \"><font Color=\"444444\">Sales-DC Outstanding Sales Qty</font></h1></HEAD>\n<BODY><P>\n" + ri_SalesCAN.Text + stphrase5 + lotTableHTML + "<div style=\"background-color:grey;color:white;padding:20px\"><tr><td><a href= 'https://intranet.example/_layouts/15/sharepoint.aspx' ><button><font size=\"4\">Sharepoint</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://intranet.example/:f:/s/ERPsystem/SHARE_LINK_PLACEHOLDER' ><button><font size=\"4\">SOP & Training Document</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://apps.powerapps.com/play/APP_ID_PLACEHOLDER?tenantId=TENANT_ID_PLACEHOLDER&source=portal&screenColor=rgba(0%2C%20176%2C%20240%2C%201)' ><button><font size=\"4\">JulianDate</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://app.powerbi.com/home' ><button><font size=\"4\">PowerBI</font></button></a></td></tr></BODY>\n</HTML>";
             webBrowserSA.DocumentText = ri_SalesCAN.Text;
 
             ri_SalesUSA.Text = "<HTML>\n<HEAD>\n<h1 style=\"background-color:lightgrey;font-family:segoe ui light;font-size:30px;font-style:Regular; \"><font Color=\"444444\">USA-DCS Outstanding Sales Qty</font></h1></HEAD>\n<BODY><P>\n" + ri_SalesUSA.Text + stphrase4 + "<div style=\"background-color:grey;color:white;padding:20px\"><tr><td><a href= 'https://intranet.example/_layouts/15/sharepoint.aspx' ><button><font size=\"4\">Sharepoint</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://intranet.example/:f:/s/ERPsystem/SHARE_LINK_PLACEHOLDER' ><button><font size=\"4\">SOP & Training Document</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://apps.powerapps.com/play/APP_ID_PLACEHOLDER?tenantId=TENANT_ID_PLACEHOLDER&source=portal&screenColor=rgba(0%2C%20176%2C%20240%2C%201)' ><button><font size=\"4\">JulianDate</font></button></a></td><td><button><font size=\"4\">&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;</font></button></td><td><a href= 'https://app.powerbi.com/home' ><button><font size=\"4\">PowerBI</font></button></a></td></tr></BODY>\n</HTML>";
