@@ -181,9 +181,9 @@ namespace DailyReport_Updater
             // orders the count is 5, and the label shows 20% to 80%.
             int instanceCount = resultTest.ToString().Count(x => x == '~') + 1;
 
-            Int32 iya = 1;
+            Int32 orderIndex = 1;
 
-            while (iya != 0)
+            while (orderIndex != 0)
             {
                 detailResult = "";
                 campaign_noResult = "";
@@ -203,23 +203,23 @@ namespace DailyReport_Updater
 
                 if (second3 == "0" || second3 == "2" || second3 == "4" || second3 == "6" || second3 == "8")
                 {
-                    la_Percent2.Text = "Pulling ... " + (Convert.ToDecimal(iya) / Convert.ToDecimal(instanceCount)).ToString("0.0%"); la_Percent2.Refresh();
+                    la_Percent2.Text = "Pulling ... " + (Convert.ToDecimal(orderIndex) / Convert.ToDecimal(instanceCount)).ToString("0.0%"); la_Percent2.Refresh();
                 }
 
 
                 try
                 {
                     // The response is never parsed as JSON. It is split on the "No" key, so
-                    // element 0 is the text before the first record, which is why iya starts at 1.
-                    // Once iya passes the last record the indexer throws, and the catch below ends
-                    // the order loop. With no records at all the first pass breaks at once,
-                    // leaving just the header row in the table.
+                    // element 0 is the text before the first record, which is why orderIndex starts
+                    // at 1. Once orderIndex passes the last record the indexer throws, and the catch
+                    // below ends the order loop. With no records at all the first pass breaks at
+                    // once, leaving just the header row in the table.
                     string[] documentnoArr = s_orderResult.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None);
-                    detailResult = documentnoArr[iya].ToString();
+                    detailResult = documentnoArr[orderIndex].ToString();
                     // The value ends at the first quote followed by a comma. A value that itself
                     // contains that pair is cut short there.
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    documentnoResult = finaldocumentnoArr[0].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    documentnoResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -228,14 +228,14 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    // Each field is taken from the iya-th occurrence of its own key, not from
-                    // inside record iya. The fields only line up while every record carries every
-                    // key exactly once. If one record lacks a key, every later order gets the
-                    // value from the record after it.
+                    // Each field is taken from the orderIndex-th occurrence of its own key, not
+                    // from inside record orderIndex. The fields only line up while every record
+                    // carries every key exactly once. If one record lacks a key, every later order
+                    // gets the value from the record after it.
                     string[] campaign_noArr = s_orderResult.Split(new string[] { "\"Campaign_No\":\"" }, StringSplitOptions.None);
-                    detailResult = campaign_noArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    campaign_noResult = finaldocumentnoArr[0].ToString();
+                    detailResult = campaign_noArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    campaign_noResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -245,10 +245,10 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    string[] acustomerArr = s_orderResult.Split(new string[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None);
-                    detailResult = acustomerArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    customerResult = finaldocumentnoArr[0].ToString();
+                    string[] customerArr = s_orderResult.Split(new string[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None);
+                    detailResult = customerArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    customerResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -258,12 +258,12 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    string[] shipment_dateArr = s_orderResult.Split(new string[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None);
-                    detailResult = shipment_dateArr[iya].ToString();
+                    string[] cityArr = s_orderResult.Split(new string[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None);
+                    detailResult = cityArr[orderIndex].ToString();
                     // City is cut at the first quote, not at a quote and comma like most fields.
                     // Any escaped quote in the value ends it early.
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
-                    cityResult = finaldocumentnoArr[0].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
+                    cityResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -272,10 +272,10 @@ namespace DailyReport_Updater
                 }
                 try
                 {
-                    string[] completely_shippedArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None);
-                    detailResult = completely_shippedArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    appointDateResult = finaldocumentnoArr[0].ToString();
+                    string[] appointDateArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None);
+                    detailResult = appointDateArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    appointDateResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -284,10 +284,10 @@ namespace DailyReport_Updater
                 }
                 try
                 {
-                    string[] job_queue_entry_statusArr = s_orderResult.Split(new string[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None);
-                    detailResult = job_queue_entry_statusArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    shipmentDateResult = finaldocumentnoArr[0].ToString();
+                    string[] shipmentDateArr = s_orderResult.Split(new string[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None);
+                    detailResult = shipmentDateArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    shipmentDateResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -297,9 +297,9 @@ namespace DailyReport_Updater
                 try
                 {
                     string[] Shipping_Agent_CodeArr = s_orderResult.Split(new string[] { "\"Shipping_Agent_Code95469\":\"" }, StringSplitOptions.None);
-                    detailResult = Shipping_Agent_CodeArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    agentResult = finaldocumentnoArr[0].ToString();
+                    detailResult = Shipping_Agent_CodeArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    agentResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -308,12 +308,12 @@ namespace DailyReport_Updater
                 }
                 try
                 {
-                    string[] pays_barcodesArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None);
-                    detailResult = pays_barcodesArr[iya].ToString();
+                    string[] appointTimeArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None);
+                    detailResult = appointTimeArr[orderIndex].ToString();
                     // Time is cut at the first quote, like City. This lets it read a value that is
                     // the last property of a record, where no comma follows the closing quote.
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
-                    appointTimeResult = finaldocumentnoArr[0].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
+                    appointTimeResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -324,9 +324,9 @@ namespace DailyReport_Updater
                 try
                 {
                     string[] Load_NoArr = s_orderResult.Split(new string[] { "\"IBNAT_Load_No\":\"" }, StringSplitOptions.None);
-                    detailResult = Load_NoArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    loadNoResult = finaldocumentnoArr[0].ToString();
+                    detailResult = Load_NoArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    loadNoResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -335,15 +335,16 @@ namespace DailyReport_Updater
                 }
 
                 // This looks ahead to the next record's load number, so the code can tell whether
-                // this order ends its load. On the last record index iya + 1 is out of range, the
-                // catch leaves nextLoadNoResult empty, and the load total row is written. It is
-                // not written if the last load number is itself empty, because "" equals "".
+                // this order ends its load. On the last record index orderIndex + 1 is out of
+                // range, the catch leaves nextLoadNoResult empty, and the load total row is
+                // written. It is not written if the last load number is itself empty, because ""
+                // equals "".
                 try
                 {
                     string[] Load_NoArr = s_orderResult.Split(new string[] { "\"IBNAT_Load_No\":\"" }, StringSplitOptions.None);
-                    detailResult = Load_NoArr[iya + 1].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    nextLoadNoResult = finaldocumentnoArr[0].ToString();
+                    detailResult = Load_NoArr[orderIndex + 1].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    nextLoadNoResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -360,14 +361,14 @@ namespace DailyReport_Updater
                 var request4 = new RestRequest(Method.GET);
                 request4.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
                 IRestResponse response4 = client4.Execute(request4);
-                var po_infoResult = response4.Content;
+                var linesResult = response4.Content;
                 string lineResult = "";
                 string Location_CodeResult = "";
                 string itemNoResult = "";
                 string QuantityResult = "";
                 // The loop has no natural end condition. It stops only through the breaks below,
                 // when the item key runs out or an item number is empty.
-                for (Int32 iyaa = 1; iyaa != 0; iyaa++)
+                for (Int32 lineIndex = 1; lineIndex != 0; lineIndex++)
                 {
 
 
@@ -379,10 +380,10 @@ namespace DailyReport_Updater
                         // In the line response the key "No" only matches the item number. In
                         // "Document_No" the text before No is an underscore, not a quote, so it
                         // never matches this split.
-                        string[] documentnoArr = po_infoResult.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None);
-                        lineResult = documentnoArr[iyaa].ToString();
-                        string[] finaldocumentnoArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                        itemNoResult = finaldocumentnoArr[0].ToString();
+                        string[] documentnoArr = linesResult.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None);
+                        lineResult = documentnoArr[lineIndex].ToString();
+                        string[] valueArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                        itemNoResult = valueArr[0].ToString();
                     }
                     catch
                     {
@@ -398,10 +399,10 @@ namespace DailyReport_Updater
 
                     try
                     {
-                        string[] Location_CodeArr = po_infoResult.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
-                        lineResult = Location_CodeArr[iyaa].ToString();
-                        string[] finaldocumentnoArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                        Location_CodeResult = finaldocumentnoArr[0].ToString();
+                        string[] Location_CodeArr = linesResult.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
+                        lineResult = Location_CodeArr[lineIndex].ToString();
+                        string[] valueArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                        Location_CodeResult = valueArr[0].ToString();
                     }
                     catch
                     {
@@ -411,10 +412,10 @@ namespace DailyReport_Updater
 
                     try
                     {
-                        string[] QuantityArr = po_infoResult.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None);
-                        lineResult = QuantityArr[iyaa].ToString();
-                        string[] finaldocumentnoArr = lineResult.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        QuantityResult = finaldocumentnoArr[0].ToString();
+                        string[] QuantityArr = linesResult.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None);
+                        lineResult = QuantityArr[lineIndex].ToString();
+                        string[] valueArr = lineResult.Split(new string[] { "\"" }, StringSplitOptions.None);
+                        QuantityResult = valueArr[0].ToString();
                     }
                     catch
                     {
@@ -428,7 +429,7 @@ namespace DailyReport_Updater
                     int items_Data_rows1 = 0;
 
                     string Data_Items_Description = "";
-                    string Data_Items_settlingDiscounts = "";
+                    string Data_Items_NetWeight = "";
                     string Data_Items_PoundsPerUnit = "";
 
                     while (items_Data_rows1 < items_Data_rows)
@@ -438,7 +439,7 @@ namespace DailyReport_Updater
                         if (dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[0].Value.ToString().Trim() == itemNoResult)
                         {
                             Data_Items_Description = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[1].Value.ToString();
-                            Data_Items_settlingDiscounts = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[2].Value.ToString();
+                            Data_Items_NetWeight = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[2].Value.ToString();
                             Data_Items_PoundsPerUnit = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[3].Value.ToString();
 
 
@@ -817,7 +818,7 @@ namespace DailyReport_Updater
                 todayuscasesResult = ""; todayusLBSResult = ""; todayuspalletsResult = "";
                 todayallcasesResult = ""; todayallLBSResult = ""; todayallpalletsResult = "";
 
-                iya++;
+                orderIndex++;
             }
 
             todayLoadsHTML += "</table>";
@@ -923,15 +924,15 @@ namespace DailyReport_Updater
             resultTest = resultTest.Replace("\"No\":\"", "~");
             instanceCount = resultTest.ToString().Count(x => x == '~') + 1;
 
-            iya = 1;
+            orderIndex = 1;
 
-            while (iya != 0)
+            while (orderIndex != 0)
             {
                 string second = System.DateTime.Now.ToString("ss").Substring(1, 1);
 
                 if (second == "0" || second == "2" || second == "4" || second == "6" || second == "8")
                 {
-                    la_Percent2.Text = "Pulling ... " + (Convert.ToDecimal(iya) / Convert.ToDecimal(instanceCount)).ToString("0.0%"); la_Percent2.Refresh();
+                    la_Percent2.Text = "Pulling ... " + (Convert.ToDecimal(orderIndex) / Convert.ToDecimal(instanceCount)).ToString("0.0%"); la_Percent2.Refresh();
                 }
 
                 detailResult = "";
@@ -949,9 +950,9 @@ namespace DailyReport_Updater
                 try
                 {
                     string[] documentnoArr = s_orderResult.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None);
-                    detailResult = documentnoArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    documentnoResult = finaldocumentnoArr[0].ToString();
+                    detailResult = documentnoArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    documentnoResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -961,9 +962,9 @@ namespace DailyReport_Updater
                 try
                 {
                     string[] campaign_noArr = s_orderResult.Split(new string[] { "\"Campaign_No\":\"" }, StringSplitOptions.None);
-                    detailResult = campaign_noArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    campaign_noResult = finaldocumentnoArr[0].ToString();
+                    detailResult = campaign_noArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    campaign_noResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -973,10 +974,10 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    string[] acustomerArr = s_orderResult.Split(new string[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None);
-                    detailResult = acustomerArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    customerResult = finaldocumentnoArr[0].ToString();
+                    string[] customerArr = s_orderResult.Split(new string[] { "\"Sell_to_Customer_Name\":\"" }, StringSplitOptions.None);
+                    detailResult = customerArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    customerResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -986,10 +987,10 @@ namespace DailyReport_Updater
 
                 try
                 {
-                    string[] shipment_dateArr = s_orderResult.Split(new string[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None);
-                    detailResult = shipment_dateArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
-                    cityResult = finaldocumentnoArr[0].ToString();
+                    string[] cityArr = s_orderResult.Split(new string[] { "\"Ship_to_City\":\"" }, StringSplitOptions.None);
+                    detailResult = cityArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
+                    cityResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -998,10 +999,10 @@ namespace DailyReport_Updater
                 }
                 try
                 {
-                    string[] completely_shippedArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None);
-                    detailResult = completely_shippedArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    appointDateResult = finaldocumentnoArr[0].ToString();
+                    string[] appointDateArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Date\":\"" }, StringSplitOptions.None);
+                    detailResult = appointDateArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    appointDateResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -1010,10 +1011,10 @@ namespace DailyReport_Updater
                 }
                 try
                 {
-                    string[] job_queue_entry_statusArr = s_orderResult.Split(new string[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None);
-                    detailResult = job_queue_entry_statusArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    shipmentDateResult = finaldocumentnoArr[0].ToString();
+                    string[] shipmentDateArr = s_orderResult.Split(new string[] { "\"Shipment_Date78900\":\"" }, StringSplitOptions.None);
+                    detailResult = shipmentDateArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    shipmentDateResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -1023,9 +1024,9 @@ namespace DailyReport_Updater
                 try
                 {
                     string[] Shipping_Agent_CodeArr = s_orderResult.Split(new string[] { "\"Shipping_Agent_Code95469\":\"" }, StringSplitOptions.None);
-                    detailResult = Shipping_Agent_CodeArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    agentResult = finaldocumentnoArr[0].ToString();
+                    detailResult = Shipping_Agent_CodeArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    agentResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -1034,23 +1035,10 @@ namespace DailyReport_Updater
                 }
                 try
                 {
-                    string[] pays_barcodesArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None);
-                    detailResult = pays_barcodesArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
-                    appointTimeResult = finaldocumentnoArr[0].ToString();
-                }
-                catch
-                {
-
-
-                }
-
-                try
-                {
-                    string[] Load_NoArr = s_orderResult.Split(new string[] { "\"IBNAT_Load_No\":\"" }, StringSplitOptions.None);
-                    detailResult = Load_NoArr[iya].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    loadNoResult = finaldocumentnoArr[0].ToString();
+                    string[] appointTimeArr = s_orderResult.Split(new string[] { "\"IBNAT_Appoint_Time\":\"" }, StringSplitOptions.None);
+                    detailResult = appointTimeArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"" }, StringSplitOptions.None);
+                    appointTimeResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -1061,9 +1049,22 @@ namespace DailyReport_Updater
                 try
                 {
                     string[] Load_NoArr = s_orderResult.Split(new string[] { "\"IBNAT_Load_No\":\"" }, StringSplitOptions.None);
-                    detailResult = Load_NoArr[iya + 1].ToString();
-                    string[] finaldocumentnoArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                    nextLoadNoResult = finaldocumentnoArr[0].ToString();
+                    detailResult = Load_NoArr[orderIndex].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    loadNoResult = valueArr[0].ToString();
+                }
+                catch
+                {
+
+
+                }
+
+                try
+                {
+                    string[] Load_NoArr = s_orderResult.Split(new string[] { "\"IBNAT_Load_No\":\"" }, StringSplitOptions.None);
+                    detailResult = Load_NoArr[orderIndex + 1].ToString();
+                    string[] valueArr = detailResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                    nextLoadNoResult = valueArr[0].ToString();
                 }
                 catch
                 {
@@ -1077,12 +1078,12 @@ namespace DailyReport_Updater
                 var request6 = new RestRequest(Method.GET);
                 request6.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text + "");
                 IRestResponse response6 = client6.Execute(request6);
-                var po_infoResult = response6.Content;
+                var linesResult = response6.Content;
                 string lineResult = "";
                 string Location_CodeResult = "";
                 string itemNoResult = "";
                 string QuantityResult = "";
-                for (Int32 iyaa = 1; iyaa != 0; iyaa++)
+                for (Int32 lineIndex = 1; lineIndex != 0; lineIndex++)
                 {
 
 
@@ -1091,10 +1092,10 @@ namespace DailyReport_Updater
 
                     try
                     {
-                        string[] documentnoArr = po_infoResult.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None);
-                        lineResult = documentnoArr[iyaa].ToString();
-                        string[] finaldocumentnoArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                        itemNoResult = finaldocumentnoArr[0].ToString();
+                        string[] documentnoArr = linesResult.Split(new string[] { "\"No\":\"" }, StringSplitOptions.None);
+                        lineResult = documentnoArr[lineIndex].ToString();
+                        string[] valueArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                        itemNoResult = valueArr[0].ToString();
                     }
                     catch
                     {
@@ -1108,10 +1109,10 @@ namespace DailyReport_Updater
 
                     try
                     {
-                        string[] Location_CodeArr = po_infoResult.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
-                        lineResult = Location_CodeArr[iyaa].ToString();
-                        string[] finaldocumentnoArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
-                        Location_CodeResult = finaldocumentnoArr[0].ToString();
+                        string[] Location_CodeArr = linesResult.Split(new string[] { "\"Location_Code\":\"" }, StringSplitOptions.None);
+                        lineResult = Location_CodeArr[lineIndex].ToString();
+                        string[] valueArr = lineResult.Split(new string[] { "\"," }, StringSplitOptions.None);
+                        Location_CodeResult = valueArr[0].ToString();
                     }
                     catch
                     {
@@ -1121,10 +1122,10 @@ namespace DailyReport_Updater
 
                     try
                     {
-                        string[] QuantityArr = po_infoResult.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None);
-                        lineResult = QuantityArr[iyaa].ToString();
-                        string[] finaldocumentnoArr = lineResult.Split(new string[] { "\"" }, StringSplitOptions.None);
-                        QuantityResult = finaldocumentnoArr[0].ToString();
+                        string[] QuantityArr = linesResult.Split(new string[] { "\"Quantity\":\"" }, StringSplitOptions.None);
+                        lineResult = QuantityArr[lineIndex].ToString();
+                        string[] valueArr = lineResult.Split(new string[] { "\"" }, StringSplitOptions.None);
+                        QuantityResult = valueArr[0].ToString();
                     }
                     catch
                     {
@@ -1136,7 +1137,7 @@ namespace DailyReport_Updater
                     int items_Data_rows1 = 0;
 
                     string Data_Items_Description = "";
-                    string Data_Items_settlingDiscounts = "";
+                    string Data_Items_NetWeight = "";
                     string Data_Items_PoundsPerUnit = "";
 
                     while (items_Data_rows1 < items_Data_rows)
@@ -1144,7 +1145,7 @@ namespace DailyReport_Updater
                         if (dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[0].Value.ToString().Trim() == itemNoResult)
                         {
                             Data_Items_Description = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[1].Value.ToString();
-                            Data_Items_settlingDiscounts = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[2].Value.ToString();
+                            Data_Items_NetWeight = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[2].Value.ToString();
                             Data_Items_PoundsPerUnit = dgv_DataSetITEMS.Rows[items_Data_rows1].Cells[3].Value.ToString();
 
 
@@ -1495,7 +1496,7 @@ namespace DailyReport_Updater
                 tomuscasesResult = ""; tomusLBSResult = ""; tomuspalletsResult = "";
                 tomallcasesResult = ""; tomallLBSResult = ""; tomallpalletsResult = "";
 
-                iya++;
+                orderIndex++;
             }
 
             tomorrowLoadsHTML += "</table>";
