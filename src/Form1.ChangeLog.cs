@@ -24,7 +24,7 @@ namespace DailyReport_Updater
             {
             dg_changelog.Rows.Clear();
             dg_changelogfiltered.DataSource = null;
-                string startwith = "";
+                string salesNextLink = "";
 
                 // This grid is the lookup table used further down. The matching code reads column
                 // 2 as the document number and column 3 as the line number, and returns column 0
@@ -37,8 +37,8 @@ namespace DailyReport_Updater
                 string bookeddate = ""; string datalines4 = "";
                 bookeddate = dateTimePicker3.Value.ToString("yyyy-MM-dd");
 
-                int format3 = 0; int format4 = 1;
-                string format1 = ""; string format2 = "";
+                int startHour = 0; int endHour = 1;
+                string windowStart = ""; string windowEnd = "";
 
                 DateTime ToDate = dateTimePicker3.Value;
                 // The upper bound of the last hourly window is midnight of the following day, so
@@ -85,42 +85,42 @@ namespace DailyReport_Updater
                         salescnt++;
                     }
                     // The next-page URL is the text after odata.nextLink up to the closing quote.
-                    // If it is missing, startwith stays empty and the loop ends.
-                    startwith = ""; try { string[] salesparts = salesdata.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); salesline = salesparts[1].ToString(); string[] salesvalue = salesline.Split(new string[] { "\"" }, StringSplitOptions.None); startwith = salesvalue[0].ToString(); }
-                    catch { startwith = ""; }
+                    // If it is missing, salesNextLink stays empty and the loop ends.
+                    salesNextLink = ""; try { string[] salesparts = salesdata.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); salesline = salesparts[1].ToString(); string[] salesvalue = salesline.Split(new string[] { "\"" }, StringSplitOptions.None); salesNextLink = salesvalue[0].ToString(); }
+                    catch { salesNextLink = ""; }
                     salesclient = null; salespage++;
-                    if (startwith != "")
+                    if (salesNextLink != "")
                     {
                         // salespage has already been incremented, so this allows pages 0 to 3 (up
                         // to four pages). If a fourth page still carries a next link, a message is
                         // shown and the loop stops, leaving the lookup incomplete.
-                        if (salespage < 4) { salesclient = new RestClient(startwith); }
+                        if (salespage < 4) { salesclient = new RestClient(salesNextLink); }
                         else { MessageBox.Show("ERROR"); }
                     }
                 }
 
-                // format3 is the start hour (0 to 23) and format4 is always format3 + 1. Each pass
-                // covers one hour.
-                while (format3 < 24)
+                // startHour runs from 0 to 23 and endHour is always startHour + 1. Each pass covers
+                // one hour.
+                while (startHour < 24)
                 {
                     // Single-digit hours are padded with a leading zero so the timestamp keeps the
                     // two-digit hour. For example, hour 9 gives the window T09:00:00.0000000 to
                     // T10:00:00.0000000.
-                    if (format3.ToString().Length == 1)
+                    if (startHour.ToString().Length == 1)
                     {
-                        format1 = bookeddate + "T0" + format3.ToString() + ":00:00.0000000"; if (format4.ToString().Length == 1)
-                        { format2 = bookeddate + "T0" + format4.ToString() + ":00:00.0000000"; }
+                        windowStart = bookeddate + "T0" + startHour.ToString() + ":00:00.0000000"; if (endHour.ToString().Length == 1)
+                        { windowEnd = bookeddate + "T0" + endHour.ToString() + ":00:00.0000000"; }
                         else
-                        { format2 = bookeddate + "T" + format4.ToString() + ":00:00.0000000"; }
+                        { windowEnd = bookeddate + "T" + endHour.ToString() + ":00:00.0000000"; }
                     }
-                    else if (format3 == 23)
+                    else if (startHour == 23)
                     {
                         // Hour 23 cannot end at hour 24. Its window runs from 23:00 on the picked
                         // date to 00:00 on the next date.
-                        format1 = bookeddate + "T" + format3.ToString() + ":00:00.0000000"; format2 = bookeddate2 + "T00:00:00.0000000";
+                        windowStart = bookeddate + "T" + startHour.ToString() + ":00:00.0000000"; windowEnd = bookeddate2 + "T00:00:00.0000000";
                     }
                     else
-                    { format1 = bookeddate + "T" + format3.ToString() + ":00:00.0000000"; format2 = bookeddate + "T" + format4.ToString() + ":00:00.0000000"; }
+                    { windowStart = bookeddate + "T" + startHour.ToString() + ":00:00.0000000"; windowEnd = bookeddate + "T" + endHour.ToString() + ":00:00.0000000"; }
 
 
 
@@ -129,28 +129,28 @@ namespace DailyReport_Updater
                     // type text to be at least five characters long. The gt/le pair means a change
                     // stamped exactly on an hour boundary falls in the earlier window and is never
                     // counted twice.
-                    var client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20Field_Caption%20eq%20%27" + co_ChangeLogChangeType.Text + "%27%20and%20Date_and_Time%20gt%20DateTime%27" + format1 + "%27%20and%20Date_and_Time%20le%20DateTime%27" + format2 + "%27&$orderby=Date_and_Time"); if (co_ChangeLogOrderType.Text == "Sales Orders")
+                    var client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20Field_Caption%20eq%20%27" + co_ChangeLogChangeType.Text + "%27%20and%20Date_and_Time%20gt%20DateTime%27" + windowStart + "%27%20and%20Date_and_Time%20le%20DateTime%27" + windowEnd + "%27&$orderby=Date_and_Time"); if (co_ChangeLogOrderType.Text == "Sales Orders")
                     {
                         // "ALL" drops the Field_Caption filter. Primary_Key_Field_2_Value starting
                         // with 'SO' keeps only sales order documents.
                         if (co_ChangeLogChangeType.Text == "ALL" && textBox1.Text == "")
-                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'SO')%20and%20Date_and_Time%20gt%20DateTime%27" + format1 + "%27%20and%20Date_and_Time%20le%20DateTime%27" + format2 + "%27&$orderby=Date_and_Time"); }
+                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'SO')%20and%20Date_and_Time%20gt%20DateTime%27" + windowStart + "%27%20and%20Date_and_Time%20le%20DateTime%27" + windowEnd + "%27&$orderby=Date_and_Time"); }
                         else if (co_ChangeLogChangeType.Text == "ALL" && textBox1.Text != "")
-                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'SO')%20and%20Date_and_Time%20gt%20DateTime%27" + format1 + "%27%20and%20Date_and_Time%20le%20DateTime%27" + format2 + "%27%20and%20substringof('" + textBox1.Text.Replace("'", "''") + "', User_ID)&$orderby=Date_and_Time"); }
+                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'SO')%20and%20Date_and_Time%20gt%20DateTime%27" + windowStart + "%27%20and%20Date_and_Time%20le%20DateTime%27" + windowEnd + "%27%20and%20substringof('" + textBox1.Text.Replace("'", "''") + "', User_ID)&$orderby=Date_and_Time"); }
                         else
-                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'SO')%20and%20Field_Caption%20eq%20%27" + co_ChangeLogChangeType.Text + "%27%20and%20Date_and_Time%20gt%20DateTime%27" + format1 + "%27%20and%20Date_and_Time%20le%20DateTime%27" + format2 + "%27&$orderby=Date_and_Time"); }
+                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'SO')%20and%20Field_Caption%20eq%20%27" + co_ChangeLogChangeType.Text + "%27%20and%20Date_and_Time%20gt%20DateTime%27" + windowStart + "%27%20and%20Date_and_Time%20le%20DateTime%27" + windowEnd + "%27&$orderby=Date_and_Time"); }
                     }
                     else if (co_ChangeLogOrderType.Text == "Purchase Orders")
                     {
                         // This mirrors the sales branch, with 'PO' as the document prefix.
                         if (co_ChangeLogChangeType.Text == "ALL" && textBox1.Text == "")
-                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'PO')%20and%20Date_and_Time%20gt%20DateTime%27" + format1 + "%27%20and%20Date_and_Time%20le%20DateTime%27" + format2 + "%27&$orderby=Date_and_Time"); }
+                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'PO')%20and%20Date_and_Time%20gt%20DateTime%27" + windowStart + "%27%20and%20Date_and_Time%20le%20DateTime%27" + windowEnd + "%27&$orderby=Date_and_Time"); }
                         else if (co_ChangeLogChangeType.Text == "ALL" && textBox1.Text != "")
-                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'PO')%20and%20Date_and_Time%20gt%20DateTime%27" + format1 + "%27%20and%20Date_and_Time%20le%20DateTime%27" + format2 + "%27%20and%20substringof('" + textBox1.Text.Replace("'", "''") + "', User_ID)&$orderby=Date_and_Time"); }
-                        else { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'PO')%20and%20Field_Caption%20eq%20%27" + co_ChangeLogChangeType.Text + "%27%20and%20Date_and_Time%20gt%20DateTime%27" + format1 + "%27%20and%20Date_and_Time%20le%20DateTime%27" + format2 + "%27&$orderby=Date_and_Time"); }
+                        { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'PO')%20and%20Date_and_Time%20gt%20DateTime%27" + windowStart + "%27%20and%20Date_and_Time%20le%20DateTime%27" + windowEnd + "%27%20and%20substringof('" + textBox1.Text.Replace("'", "''") + "', User_ID)&$orderby=Date_and_Time"); }
+                        else { client = new RestClient("https://erp.example:7448/FensaToFarmJF/OData/Company('FENSATO%20FARMS%20LIVE')/Change_Log?$select=User_ID,Table_No,Table_Caption,Field_Caption,Old_Value,New_Value,Primary_Key_Field_2_Value,Primary_Key_Field_3_Value,Date_and_Time&$filter=startswith(Table_Caption,'" + co_ChangeLogOrderType.Text.Substring(0, 5) + "')%20and%20startswith(Primary_Key_Field_2_Value,'PO')%20and%20Field_Caption%20eq%20%27" + co_ChangeLogChangeType.Text + "%27%20and%20Date_and_Time%20gt%20DateTime%27" + windowStart + "%27%20and%20Date_and_Time%20le%20DateTime%27" + windowEnd + "%27&$orderby=Date_and_Time"); }
                     }
 
-                    var cnt1 = "";
+                    var nextLink = "";
                     client.Timeout = -1;
                     var request = new RestRequest(Method.GET);
                     request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text ?? "");
@@ -195,10 +195,10 @@ namespace DailyReport_Updater
 
                         // Counting to RowCount - 1 leaves out the grid's last row, which in a grid
                         // that allows adding rows is the empty new-row placeholder.
-                        int cnturb2 = dg_DataSetSalesOrder.RowCount - 1; int cntrub = 0; datalineitemno = ""; datalinecus = "";
+                        int salesRowCount = dg_DataSetSalesOrder.RowCount - 1; int salesRow = 0; datalineitemno = ""; datalinecus = "";
                         // This is a linear scan where the first match on document and line number
                         // wins. With no match, the item and customer stay empty.
-                        while (cntrub < cnturb2) { if (dg_DataSetSalesOrder.Rows[cntrub].Cells[2].Value.ToString().Trim() == datalinepurchno && dg_DataSetSalesOrder.Rows[cntrub].Cells[3].Value.ToString().Trim() == datalinepurchlno) { datalineitemno = dg_DataSetSalesOrder.Rows[cntrub].Cells[0].Value.ToString(); datalinecus = dg_DataSetSalesOrder.Rows[cntrub].Cells[1].Value.ToString(); break; } cntrub++; }
+                        while (salesRow < salesRowCount) { if (dg_DataSetSalesOrder.Rows[salesRow].Cells[2].Value.ToString().Trim() == datalinepurchno && dg_DataSetSalesOrder.Rows[salesRow].Cells[3].Value.ToString().Trim() == datalinepurchlno) { datalineitemno = dg_DataSetSalesOrder.Rows[salesRow].Cells[0].Value.ToString(); datalinecus = dg_DataSetSalesOrder.Rows[salesRow].Cells[1].Value.ToString(); break; } salesRow++; }
                         // The item description comes from dgv_DataSetITEMS, with column 0 as the
                         // item number and column 1 as the description. An empty item number finds
                         // nothing unless an item row has an empty number.
@@ -210,13 +210,13 @@ namespace DailyReport_Updater
                         dg_changelog.Rows.Add(new object[] { datalinepurchno, datalinepurchlno, datalinedatetime, datalinedatetime2, datalinesuser, datalinefield, datalineold, datalinenew, datalineitemno, datalinecus, itemdescription });
                         datalinecnt++;
                     }
-                    cnt1 = ""; try { string[] datalines3 = dataString.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); datalines4 = datalines3[1].ToString(); string[] nextlinkparts = datalines4.Split(new string[] { "\"" }, StringSplitOptions.None); cnt1 = nextlinkparts[0].ToString(); }
-                    catch { cnt1 = ""; }
+                    nextLink = ""; try { string[] datalines3 = dataString.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); datalines4 = datalines3[1].ToString(); string[] nextlinkparts = datalines4.Split(new string[] { "\"" }, StringSplitOptions.None); nextLink = nextlinkparts[0].ToString(); }
+                    catch { nextLink = ""; }
                     // The second page of the same hour is read with the same parsing as the first.
-                    if (cnt1 != "")
+                    if (nextLink != "")
                     {
-                        client = new RestClient(cnt1);
-                        cnt1 = "";
+                        client = new RestClient(nextLink);
+                        nextLink = "";
                         client.Timeout = -1;
                         request = new RestRequest(Method.GET);
                         request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text ?? "");
@@ -248,9 +248,9 @@ namespace DailyReport_Updater
                             try { string[] datalines3a = dataString.Split(new string[] { "\"New_Value\":\"" }, StringSplitOptions.None); datalines5 = datalines3a[datalinecnt].ToString(); string[] datalines5a = datalines5.Split(new string[] { "\"" }, StringSplitOptions.None); datalinenew = datalines5a[0]; }
                             catch { }
 
-                            int cnturb = dg_DataSetSalesOrder.RowCount - 1; int cntrub = 0; datalineitemno = ""; datalinecus = "";
-                            while (cntrub < cnturb)
-                            { if (dg_DataSetSalesOrder.Rows[cntrub].Cells[2].Value.ToString().Trim() == datalinepurchno && dg_DataSetSalesOrder.Rows[cntrub].Cells[3].Value.ToString().Trim() == datalinepurchlno) { datalineitemno = dg_DataSetSalesOrder.Rows[cntrub].Cells[0].Value.ToString(); datalinecus = dg_DataSetSalesOrder.Rows[cntrub].Cells[1].Value.ToString(); break; } cntrub++; }
+                            int salesRowCount = dg_DataSetSalesOrder.RowCount - 1; int salesRow = 0; datalineitemno = ""; datalinecus = "";
+                            while (salesRow < salesRowCount)
+                            { if (dg_DataSetSalesOrder.Rows[salesRow].Cells[2].Value.ToString().Trim() == datalinepurchno && dg_DataSetSalesOrder.Rows[salesRow].Cells[3].Value.ToString().Trim() == datalinepurchlno) { datalineitemno = dg_DataSetSalesOrder.Rows[salesRow].Cells[0].Value.ToString(); datalinecus = dg_DataSetSalesOrder.Rows[salesRow].Cells[1].Value.ToString(); break; } salesRow++; }
 
                             string itemdescription = ""; int cntitem = dgv_DataSetITEMS.RowCount - 1; int i = 0; itemdescription = "";
                             while (i < cntitem)
@@ -259,13 +259,13 @@ namespace DailyReport_Updater
 
                             datalinecnt++;
                         }
-                        cnt1 = ""; try { string[] datalines3 = dataString.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); datalines4 = datalines3[1].ToString(); string[] nextlinkparts = datalines4.Split(new string[] { "\"" }, StringSplitOptions.None); cnt1 = nextlinkparts[0].ToString(); }
-                        catch { cnt1 = ""; }
+                        nextLink = ""; try { string[] datalines3 = dataString.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); datalines4 = datalines3[1].ToString(); string[] nextlinkparts = datalines4.Split(new string[] { "\"" }, StringSplitOptions.None); nextLink = nextlinkparts[0].ToString(); }
+                        catch { nextLink = ""; }
                         // The third page of the same hour.
-                        if (cnt1 != "")
+                        if (nextLink != "")
                         {
-                            client = new RestClient(cnt1);
-                            cnt1 = "";
+                            client = new RestClient(nextLink);
+                            nextLink = "";
                             client.Timeout = -1;
                             request = new RestRequest(Method.GET);
                             request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text ?? "");
@@ -296,9 +296,9 @@ namespace DailyReport_Updater
                                 try { string[] datalines3a = dataString.Split(new string[] { "\"New_Value\":\"" }, StringSplitOptions.None); datalines5 = datalines3a[datalinecnt].ToString(); string[] datalines5a = datalines5.Split(new string[] { "\"" }, StringSplitOptions.None); datalinenew = datalines5a[0]; }
                                 catch { }
 
-                                int cnturb = dg_DataSetSalesOrder.RowCount - 1; int cntrub = 0; datalineitemno = ""; datalinecus = "";
-                                while (cntrub < cnturb)
-                                { if (dg_DataSetSalesOrder.Rows[cntrub].Cells[2].Value.ToString().Trim() == datalinepurchno && dg_DataSetSalesOrder.Rows[cntrub].Cells[3].Value.ToString().Trim() == datalinepurchlno) { datalineitemno = dg_DataSetSalesOrder.Rows[cntrub].Cells[0].Value.ToString(); datalinecus = dg_DataSetSalesOrder.Rows[cntrub].Cells[1].Value.ToString(); break; } cntrub++; }
+                                int salesRowCount = dg_DataSetSalesOrder.RowCount - 1; int salesRow = 0; datalineitemno = ""; datalinecus = "";
+                                while (salesRow < salesRowCount)
+                                { if (dg_DataSetSalesOrder.Rows[salesRow].Cells[2].Value.ToString().Trim() == datalinepurchno && dg_DataSetSalesOrder.Rows[salesRow].Cells[3].Value.ToString().Trim() == datalinepurchlno) { datalineitemno = dg_DataSetSalesOrder.Rows[salesRow].Cells[0].Value.ToString(); datalinecus = dg_DataSetSalesOrder.Rows[salesRow].Cells[1].Value.ToString(); break; } salesRow++; }
 
                                 string itemdescription = ""; int cntitem = dgv_DataSetITEMS.RowCount - 1; int i = 0; itemdescription = "";
                                 while (i < cntitem)
@@ -306,17 +306,17 @@ namespace DailyReport_Updater
                                 dg_changelog.Rows.Add(new object[] { datalinepurchno, datalinepurchlno, datalinedatetime, datalinedatetime2, datalinesuser, datalinefield, datalineold, datalinenew, datalineitemno, datalinecus, itemdescription });
                                 datalinecnt++;
                             }
-                            cnt1 = ""; try { string[] datalines3 = dataString.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); datalines4 = datalines3[1].ToString(); string[] nextlinkparts = datalines4.Split(new string[] { "\"" }, StringSplitOptions.None); cnt1 = nextlinkparts[0].ToString(); }
-                            catch { cnt1 = ""; }
+                            nextLink = ""; try { string[] datalines3 = dataString.Split(new string[] { "odata.nextLink\":\"" }, StringSplitOptions.None); datalines4 = datalines3[1].ToString(); string[] nextlinkparts = datalines4.Split(new string[] { "\"" }, StringSplitOptions.None); nextLink = nextlinkparts[0].ToString(); }
+                            catch { nextLink = ""; }
                             // Only three pages per hour are read. If a fourth exists, its changes
                             // are left out and a message is shown.
-                            if (cnt1 != "")
+                            if (nextLink != "")
                             {
                                 MessageBox.Show("Contact Software Engineer. Max Lines Per Hour Reached");
                             }
                         }
                     }
-                    format3++; format4++;
+                    startHour++; endHour++;
                 }
                 System.Data.DataTable dt = new System.Data.DataTable();
                 dt.Columns.Add("Order", typeof(string));
@@ -351,7 +351,7 @@ namespace DailyReport_Updater
                 view.Sort = "Order,Field,Time";
                 DataTable sortedDT = view.ToTable();
                 dg_changelogfiltered.DataSource = sortedDT;
-                string strvalue = ""; string strvalue1 = ""; string datalinecusfrom = ""; string datalinecusto = "";
+                string strvalue = "";
                 string datalinecusmail = "";
                 datalinecusmail = "<table width='100%' style='border:Solid 2px Red;'>";
                 datalinecusmail += "<tr>";
@@ -372,10 +372,6 @@ namespace DailyReport_Updater
                 string datalinecusmail1 = ""; string datalinecusmail2 = "<br /><font size=\"3\"><b>" + System.Net.WebUtility.HtmlEncode(co_ChangeLogChangeType.Text) + " " + System.Net.WebUtility.HtmlEncode(co_ChangeLogOrderType.Text) + " Changes</b></font><br />"; int cnt = 0; int cnt2 = dg_changelogfiltered.RowCount - 1;
                 while (cnt < cnt2)
                 {
-                    double var2 = 0; string var3 = "";
-                    try { var2 = Convert.ToDouble(dg_changelogfiltered.Rows[cnt].Cells[1].Value) / 10000; }
-                    catch { }
-                    var3 = var2.ToString("00.0");
                     // Rows are sorted by order, so all changes to one order are consecutive. A
                     // bold heading (order, date, customer) is written only when the order number
                     // differs from the previous row. strvalue starts empty, so the first row
