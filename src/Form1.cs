@@ -25,9 +25,6 @@ namespace DailyReport_Updater
             int screenWidth = Screen.PrimaryScreen.WorkingArea.Width;
             int screenHeight = Screen.PrimaryScreen.WorkingArea.Height;
 
-            int sWidth = screenWidth;
-            int sHeight = screenHeight;
-
             string dt_h = DateTime.Now.ToString("HH");
             int dt_h_I = System.Convert.ToInt32(dt_h);
 
@@ -74,13 +71,12 @@ namespace DailyReport_Updater
             ri_AdminStartupLog.Text += DateTime.Now + ":\tPrimary Monitor working height:" + screenHeight + "\n";
 
             int crd = 0;
-            DirectoryInfo dirInfo;
             try
             {
                 ri_AdminStartupLog.Text += DateTime.Now + ":\tChecking if temp folder exists....\n";
                 if (!Directory.Exists(desktob))
                 {
-                    dirInfo = Directory.CreateDirectory(desktob);
+                    Directory.CreateDirectory(desktob);
                     ri_AdminStartupLog.Text += DateTime.Now + ":\tCreated " + desktob + "\n";
                 }
                 else
