@@ -57,7 +57,7 @@ namespace DailyReport_Updater
                     var salesrequest = new RestRequest(Method.GET);
                     salesrequest.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text ?? "");
                     IRestResponse salesresponse = salesclient.Execute(salesrequest);
-                    salesdata = (salesresponse.Content);
+                    salesdata = salesresponse.Content;
 
                     int salescnt = 1;
                     string salesitemno = ""; string salescustomer = ""; string salesdocno = ""; string saleslineno = "";
@@ -155,7 +155,7 @@ namespace DailyReport_Updater
                     var request = new RestRequest(Method.GET);
                     request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text ?? "");
                     IRestResponse response = client.Execute(request);
-                    var dataString = (response.Content);
+                    var dataString = response.Content;
 
                     string datalines5 = ""; string datalinesuser = "";
                     string datalinefield = "";
@@ -221,7 +221,7 @@ namespace DailyReport_Updater
                         request = new RestRequest(Method.GET);
                         request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text ?? "");
                         response = client.Execute(request);
-                        dataString = (response.Content);
+                        dataString = response.Content;
 
                         datalines5 = ""; datalinesuser = ""; datalinefield = "";
                         datalineold = "";
@@ -270,7 +270,7 @@ namespace DailyReport_Updater
                             request = new RestRequest(Method.GET);
                             request.AddHeader("Authorization", "Basic " + MAIN_NAVAUTHO.Text ?? "");
                             response = client.Execute(request);
-                            dataString = (response.Content);
+                            dataString = response.Content;
 
                             datalines5 = ""; datalinesuser = ""; datalinefield = "";
                             datalineold = "";

@@ -29,10 +29,9 @@ namespace DailyReport_Updater
                     message.Importance = Microsoft.Office.Interop.Outlook.OlImportance.olImportanceHigh;
                     //compose email
                     message.Subject = "Change Logs";
-                    String body = ri_Changelog.Text;
                     // The box text is sent as the HTML body without escaping, so any markup typed
                     // into the change log is rendered by the recipient's mail client.
-                    message.HTMLBody = body;
+                    message.HTMLBody = ri_Changelog.Text;
 
                     //Enter recepient's email  
                     Microsoft.Office.Interop.Outlook.Recipients recipients = message.Recipients;
@@ -68,8 +67,7 @@ namespace DailyReport_Updater
                     message.Importance = Microsoft.Office.Interop.Outlook.OlImportance.olImportanceHigh;
                     //compose email
                     message.Subject = "Change Logs";
-                    String body = ri_Changelog.Text;
-                    message.HTMLBody = body;
+                    message.HTMLBody = ri_Changelog.Text;
 
                     //Enter recepient's email  
                     Microsoft.Office.Interop.Outlook.Recipients recipients = message.Recipients;

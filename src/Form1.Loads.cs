@@ -179,7 +179,7 @@ namespace DailyReport_Updater
             resultTest = resultTest.Replace("\"No\":\"", "~");
             // One more than the number of orders, so the percentage never reaches 100%. With 4
             // orders the count is 5, and the label shows 20% to 80%.
-            int instanceCount = resultTest.ToString().Count(x => x == '~') + 1;
+            int instanceCount = resultTest.Count(x => x == '~') + 1;
 
             Int32 orderIndex = 1;
 
@@ -922,7 +922,7 @@ namespace DailyReport_Updater
             // as above.
             resultTest = s_orderResult;
             resultTest = resultTest.Replace("\"No\":\"", "~");
-            instanceCount = resultTest.ToString().Count(x => x == '~') + 1;
+            instanceCount = resultTest.Count(x => x == '~') + 1;
 
             orderIndex = 1;
 

@@ -49,7 +49,7 @@ namespace DailyReport_Updater
             // before the chosen date. Results are sorted by appointment date and then order
             // number. The field names with numeric suffixes must match the service exactly,
             // because the parsing below searches for them as literal text.
-            RestClient client = new RestClient("https://erp.example:7448/ErpService/OData/Company('SAMPLE%20PRODUCE%20CO')/salesorder?$select=No,Location_Code,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipment_Date78900,IBNAT_Appoint_Time,Completely_Shipped36869&$filter=Completely_Shipped36869%20eq%20false%20and%20IBNAT_Appoint_Date%20le%20DateTime%27" + bookeddate.ToString() + "T00:00:00.0000000%27&$orderby=IBNAT_Appoint_Date, No");
+            RestClient client = new RestClient("https://erp.example:7448/ErpService/OData/Company('SAMPLE%20PRODUCE%20CO')/salesorder?$select=No,Location_Code,Campaign_No,Sell_to_Customer_Name,Ship_to_City,IBNAT_Appoint_Date,Shipment_Date78900,IBNAT_Appoint_Time,Completely_Shipped36869&$filter=Completely_Shipped36869%20eq%20false%20and%20IBNAT_Appoint_Date%20le%20DateTime%27" + bookeddate + "T00:00:00.0000000%27&$orderby=IBNAT_Appoint_Date, No");
             // In RestSharp, -1 means no timeout, so a slow service blocks the form until it
             // answers.
             client.Timeout = -1;
@@ -72,7 +72,7 @@ namespace DailyReport_Updater
             // Each record starts with "No":", so counting those markers gives the number of
             // orders. The +1 makes the denominator one higher than the record count: with 3
             // orders, the progress reads 1/4, 2/4 and 3/4.
-            int HowManyRecordsAreWeSearching = RightCountString.ToString().Count(x => x == '~') + 1;
+            int HowManyRecordsAreWeSearching = RightCountString.Count(x => x == '~') + 1;
 
             int SLineB = 1;
 
