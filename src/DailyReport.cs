@@ -178,12 +178,12 @@ namespace DailyReport_Updater
         /// <summary>
         /// Both folder paths end with a backslash, so a file name can be appended to them directly.
         /// </summary>
-        string desktob2 = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\XML to Upload\ArchivedXML\";
-        string desktob = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Daily Email\";
+        string archivedXmlFolder = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + @"\XML to Upload\ArchivedXML\";
+        string tempFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\Daily Email\";
         /// <summary>
         /// A mapped drive letter; it only resolves on machines where X: is mapped.
         /// </summary>
-        string serverob = @"X:\Packing Documents\QC-One\";
+        string onpremFolder = @"X:\Packing Documents\QC-One\";
         string hash = @"YOUR_HASH_KEY";
 
         // Bread Crumbs

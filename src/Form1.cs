@@ -74,30 +74,30 @@ namespace DailyReport_Updater
             try
             {
                 ri_AdminStartupLog.Text += DateTime.Now + ":\tChecking if temp folder exists....\n";
-                if (!Directory.Exists(desktob))
+                if (!Directory.Exists(tempFolder))
                 {
-                    Directory.CreateDirectory(desktob);
-                    ri_AdminStartupLog.Text += DateTime.Now + ":\tCreated " + desktob + "\n";
+                    Directory.CreateDirectory(tempFolder);
+                    ri_AdminStartupLog.Text += DateTime.Now + ":\tCreated " + tempFolder + "\n";
                 }
                 else
                 {
-                    ri_AdminStartupLog.Text += DateTime.Now + ":\tFolder Exists " + desktob + "\n";
+                    ri_AdminStartupLog.Text += DateTime.Now + ":\tFolder Exists " + tempFolder + "\n";
                 }
             }
             catch (IOException ioExp)
             {
-                ri_AdminStartupLog.Text += DateTime.Now + ":\tError creating temporary folder " + desktob  + "\n";
+                ri_AdminStartupLog.Text += DateTime.Now + ":\tError creating temporary folder " + tempFolder  + "\n";
                 ri_AdminStartupLog.Text += ioExp.Message + "\n";
             }
 
             ri_AdminStartupLog.Text += DateTime.Now + ":\tChecking for Creditials...\n";
             //If the onprem and temp not exist
-            if (!File.Exists(serverob + "QC-One_Creditials_DB.xlsx"))
+            if (!File.Exists(onpremFolder + "QC-One_Creditials_DB.xlsx"))
             {
-                ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the onprem creditials. " + serverob + "QC-One_Creditials_DB.xlsx" + "\n";
-                if (!File.Exists(desktob + "QC-One_Creditials_DB.xlsx"))
+                ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the onprem creditials. " + onpremFolder + "QC-One_Creditials_DB.xlsx" + "\n";
+                if (!File.Exists(tempFolder + "QC-One_Creditials_DB.xlsx"))
                 {
-                    ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the temporary creditials. " + desktob + "QC-One_Creditials_DB.xlsx" + "\n";
+                    ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the temporary creditials. " + tempFolder + "QC-One_Creditials_DB.xlsx" + "\n";
                     crd = 1;
                 }
             }
@@ -106,13 +106,13 @@ namespace DailyReport_Updater
                 ri_AdminStartupLog.Text += DateTime.Now + ":\tLocating the most updated creditials to backup.\n";
                 try
                 {
-                    if (File.GetLastWriteTime(serverob + "QC-One_Creditials_DB.xlsx") > File.GetLastWriteTime(desktob + "QC-One_Creditials_DB.xlsx"))
+                    if (File.GetLastWriteTime(onpremFolder + "QC-One_Creditials_DB.xlsx") > File.GetLastWriteTime(tempFolder + "QC-One_Creditials_DB.xlsx"))
                     {
-                        File.Copy(serverob + "QC-One_Creditials_DB.xlsx", desktob + "QC-One_Creditials_DB.xlsx", true);
+                        File.Copy(onpremFolder + "QC-One_Creditials_DB.xlsx", tempFolder + "QC-One_Creditials_DB.xlsx", true);
                     }
-                    else if (File.GetLastWriteTime(serverob + "QC-One_Creditials_DB.xlsx") < File.GetLastWriteTime(desktob + "QC-One_Creditials_DB.xlsx"))
+                    else if (File.GetLastWriteTime(onpremFolder + "QC-One_Creditials_DB.xlsx") < File.GetLastWriteTime(tempFolder + "QC-One_Creditials_DB.xlsx"))
                     {
-                        File.Copy(desktob + "QC-One_Creditials_DB.xlsx", serverob + "QC-One_Creditials_DB.xlsx", true);
+                        File.Copy(tempFolder + "QC-One_Creditials_DB.xlsx", onpremFolder + "QC-One_Creditials_DB.xlsx", true);
                     }
                 }
                 catch
@@ -133,7 +133,7 @@ namespace DailyReport_Updater
                 ri_AdminStartupLog.Text += DateTime.Now + ":\tCreditials are available.\n";
                 // Load the creditials and decrypt
                 string sheetName = "Creditials";
-                string pathToExcelFile = desktob + "QC-One_Creditials_DB.xlsx";
+                string pathToExcelFile = tempFolder + "QC-One_Creditials_DB.xlsx";
                 string connectionString =
                     "Provider=Microsoft.ACE.OLEDB.12.0;" +
                     "Data Source=" + pathToExcelFile +
@@ -216,12 +216,12 @@ namespace DailyReport_Updater
                 // Load Items Page
                 ri_AdminStartupLog.Text += DateTime.Now + ":\tChecking if Item Database exists.\n";
                 int cdb = 0;
-                if (!File.Exists(serverob + "QC-One_Items_DB.xlsx"))
+                if (!File.Exists(onpremFolder + "QC-One_Items_DB.xlsx"))
                 {
-                    ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the onprem item database. " + serverob + "QC-One_Items_DB.xlsx" + "\n";
-                    if (!File.Exists(desktob + "QC-One_Items_DB.xlsx"))
+                    ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the onprem item database. " + onpremFolder + "QC-One_Items_DB.xlsx" + "\n";
+                    if (!File.Exists(tempFolder + "QC-One_Items_DB.xlsx"))
                     {
-                        ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the temporary item database.. " + desktob + "QC-One_Items_DB.xlsx" + "\n";
+                        ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the temporary item database.. " + tempFolder + "QC-One_Items_DB.xlsx" + "\n";
                         
                         dgv_DataSetITEMS.ColumnCount = 12;
                         //Set header names
@@ -254,13 +254,13 @@ namespace DailyReport_Updater
                     try
                     {
                         ri_AdminStartupLog.Text += DateTime.Now + ":\tLocating the most updated item database to backup.\n";
-                        if (System.Convert.ToInt32(File.GetLastWriteTime(serverob + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")) >= System.Convert.ToInt32(File.GetLastWriteTime(desktob + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")))
+                        if (System.Convert.ToInt32(File.GetLastWriteTime(onpremFolder + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")) >= System.Convert.ToInt32(File.GetLastWriteTime(tempFolder + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")))
                         {
-                            File.Copy(serverob + "QC-One_Items_DB.xlsx", desktob + "QC-One_Items_DB.xlsx", true);
+                            File.Copy(onpremFolder + "QC-One_Items_DB.xlsx", tempFolder + "QC-One_Items_DB.xlsx", true);
                         }
-                        else if (System.Convert.ToInt32(File.GetLastWriteTime(serverob + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")) < System.Convert.ToInt32(File.GetLastWriteTime(desktob + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")))
+                        else if (System.Convert.ToInt32(File.GetLastWriteTime(onpremFolder + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")) < System.Convert.ToInt32(File.GetLastWriteTime(tempFolder + "QC-One_Items_DB.xlsx").ToString("yyyyMMdd")))
                         {
-                            File.Copy(desktob + "QC-One_Items_DB.xlsx", serverob + "QC-One_Items_DB.xlsx", true);
+                            File.Copy(tempFolder + "QC-One_Items_DB.xlsx", onpremFolder + "QC-One_Items_DB.xlsx", true);
                         }
                     }
                     catch
@@ -274,7 +274,7 @@ namespace DailyReport_Updater
                     try
                     {
                         string sheetName1 = "Items";
-                        string pathToExcelFile1 = desktob + "QC-One_Items_DB.xlsx";
+                        string pathToExcelFile1 = tempFolder + "QC-One_Items_DB.xlsx";
                         string connectionString1 = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + pathToExcelFile1 + ";" + "Extended Properties=Excel 12.0;";
                         var connection1 = new OleDbConnection(connectionString1);
                         var adapter1 = new OleDbDataAdapter("Select * From [" + sheetName1 + "$]", connection1);
@@ -295,12 +295,12 @@ namespace DailyReport_Updater
 
                 int cuu = 0;
                 ri_AdminStartupLog.Text += DateTime.Now + ":\tChecking if UOM exists.\n";
-                if (!File.Exists(serverob + "QC-One_UOM_DB.xlsx"))
+                if (!File.Exists(onpremFolder + "QC-One_UOM_DB.xlsx"))
                 {
-                    ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the onprem UOM database. " + serverob + "QC-One_UOM_DB.xlsx" + "\n";
-                    if (!File.Exists(desktob + "QC-One_UOM_DB.xlsx"))
+                    ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the onprem UOM database. " + onpremFolder + "QC-One_UOM_DB.xlsx" + "\n";
+                    if (!File.Exists(tempFolder + "QC-One_UOM_DB.xlsx"))
                     {
-                        ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the temporary UOM database.. " + desktob + "QC-One_UOM_DB.xlsx" + "\n";
+                        ri_AdminStartupLog.Text += DateTime.Now + ":\tError finding the temporary UOM database.. " + tempFolder + "QC-One_UOM_DB.xlsx" + "\n";
                         te_SalesEmail.Clear();
                         te_SalesEmail.Enabled = false;
                         cuu = 1;
@@ -316,13 +316,13 @@ namespace DailyReport_Updater
                     ri_AdminStartupLog.Text += DateTime.Now + ":\tLocating the most updated UOM database to backup.\n";
                     try
                     {
-                        if (System.Convert.ToInt32(File.GetLastWriteTime(serverob + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")) > System.Convert.ToInt32(File.GetLastWriteTime(desktob + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")))
+                        if (System.Convert.ToInt32(File.GetLastWriteTime(onpremFolder + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")) > System.Convert.ToInt32(File.GetLastWriteTime(tempFolder + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")))
                         {
-                            File.Copy(serverob + "QC-One_UOM_DB.xlsx", desktob + "QC-One_UOM_DB.xlsx", true);
+                            File.Copy(onpremFolder + "QC-One_UOM_DB.xlsx", tempFolder + "QC-One_UOM_DB.xlsx", true);
                         }
-                        else if (System.Convert.ToInt32(File.GetLastWriteTime(serverob + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")) < System.Convert.ToInt32(File.GetLastWriteTime(desktob + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")))
+                        else if (System.Convert.ToInt32(File.GetLastWriteTime(onpremFolder + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")) < System.Convert.ToInt32(File.GetLastWriteTime(tempFolder + "QC-One_UOM_DB.xlsx").ToString("yyyyMMdd")))
                         {
-                            File.Copy(desktob + "QC-One_UOM_DB.xlsx", serverob + "QC-One_UOM_DB.xlsx", true);
+                            File.Copy(tempFolder + "QC-One_UOM_DB.xlsx", onpremFolder + "QC-One_UOM_DB.xlsx", true);
                         }
                     }
                     catch
@@ -334,7 +334,7 @@ namespace DailyReport_Updater
                 {
                     ri_AdminStartupLog.Text += DateTime.Now + ":\tUOM db is available.\n";
                     string sheetName2 = "UOM";
-                    string pathToExcelFile2 = desktob + "QC-One_UOM_DB.xlsx";
+                    string pathToExcelFile2 = tempFolder + "QC-One_UOM_DB.xlsx";
                     string connectionString2 = "Provider=Microsoft.ACE.OLEDB.12.0;" + "Data Source=" + pathToExcelFile2 + ";" + "Extended Properties=Excel 12.0;";
                     var connection2 = new OleDbConnection(connectionString2);
                     var adapter2 = new OleDbDataAdapter("Select * From [" + sheetName2 + "$]", connection2);
