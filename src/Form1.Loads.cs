@@ -559,19 +559,6 @@ namespace DailyReport_Updater
                     ttlpounds = "0";
                     ttlpallets = "0";
 
-                    // These fallbacks repeat the defaults that the weight and pallet amounts
-                    // above already used.
-                    if (Data_Items_UOM_PerCase == "")
-                    {
-                        Data_Items_UOM_PerCase = "90";
-                    }
-
-                    if (Data_Items_PoundsPerUnit == "")
-                    {
-                        Data_Items_PoundsPerUnit = "11";
-                    }
-
-
                     // Rounds the displayed per-case and per-unit values to one decimal. A
                     // non-numeric value from the grid throws here outside any try.
                     Data_Items_UOM_PerCase = Math.Round(Convert.ToDecimal(Data_Items_UOM_PerCase), 1).ToString();
@@ -1257,18 +1244,6 @@ namespace DailyReport_Updater
 
                     ttlpounds = "0";
                     ttlpallets = "0";
-
-                    if (Data_Items_UOM_PerCase == "")
-                    {
-                        Data_Items_UOM_PerCase = "90";
-                    }
-
-                    if (Data_Items_PoundsPerUnit == "")
-                    {
-                        // As in the first pass, this repeats the default that the weight above
-                        // already used.
-                        Data_Items_PoundsPerUnit = "11";
-                    }
 
                     Data_Items_UOM_PerCase = Math.Round(Convert.ToDecimal(Data_Items_UOM_PerCase), 1).ToString();
                     Data_Items_PoundsPerUnit = Math.Round(Convert.ToDecimal(Data_Items_PoundsPerUnit), 1).ToString();
